@@ -859,4 +859,125 @@ public static class NameData {
 		}
 	};
 
+	/// <summary>
+	/// Item kinds, each the index of its name in ITEM_RACE and of its sprite in
+	/// ItemBoxScript.ItemSpriteArray. EnemyShip.playerEnd drops the same numbers as literals.
+	/// </summary>
+	public enum ITEM_RACE_ENUM {
+		MainWeapon = 0,
+		SubWeapon = 1,
+		BarrageWeapon = 2,
+		Generator = 3,
+		Gold = 4,
+		Humas = 5,
+		Ship = 6,
+		Blood = 7,
+		HP = 8,
+		Parts = 9,
+		Ammo = 10
+	}
+
+	/// <summary>
+	/// The argument of PlayerShip.setMove, as GameSceneScript passes it: cButton 0, ccButton 1,
+	/// cButtonB 2, cButton3 3 and ownButton 9.
+	/// </summary>
+	public enum SET_SELECT_MODE {
+		Player = 0,
+		Enemy = 1,
+		Other = 2,
+		Other3 = 3,
+		Own = 9
+	}
+
+	/// <summary>
+	/// Formation numbers. Stop is the value a group wraps back to, and the solo ship's three modes
+	/// are those GameSceneScript.ownButton shows with icons 5, 0 and 8.
+	/// </summary>
+	public enum SET_SELECT_NUMBER {
+		Stop = 0,
+		Target = 1,
+		Cursor = 2
+	}
+
+	/// <summary>
+	/// DOS.target_obj values, each the index of its label in AUTO_ARRAY and HOME_TARGET_NAME. 0 is
+	/// OFF.
+	/// </summary>
+	public enum TARGET_NUMBER {
+		Standard = 1,
+		End = 2,
+		Near = 3,
+		Far = 4,
+		Boss = 5
+	}
+
+	/// <summary>
+	/// Ship type numbers, each the index of its name in SHIP_TYPE.
+	/// </summary>
+	public enum SHIP_TYPE_ENUM {
+		SubShipElectroReg = 15,
+		SubShipHeatReg = 16
+	}
+
+	/// <summary>
+	/// Weapon type numbers, each the index of its name in WEAPON_TYPE.
+	/// </summary>
+	public enum WEAPON_RACE_ENUM {
+		Obstacle = 29
+	}
+
+	/// <summary>
+	/// Indexes into TENIOHA.
+	/// </summary>
+	public enum TENIOHA_ENUM {
+		Tsuno = 2,
+		Nin = 3,
+		HP = 6,
+		Tsuke = 9,
+		Byou = 12
+	}
+
+	/// <summary>
+	/// Indexes into BATTLE_COMMENT2[0], the second argument of StageCotrolScript.dispComment2.
+	/// </summary>
+	public enum TENIOHA2_ENUM {
+		Stage_Run = 4,
+		Game_Over = 5,
+		Set_Ship_Change = 8,
+		Heat_Damaged = 9,
+		Electro_Damaged = 10,
+		Auto_Stop = 12,
+		Heat_Completion = 13,
+		Electro_Completion = 14,
+		Auto_Target = 20
+	}
+
+	/// <summary>
+	/// Indexes into BATTLE_COMMENT, the first argument of StageCotrolScript.dispComment.
+	/// </summary>
+	public enum BATTLE_COMMENT_ENUM {
+		Stage_Run = 2,
+		Game_Over = 5,
+		Heat_Damaged = 7,
+		Ship_Completion = 9,
+		Electro_Damaged = 10,
+		Electro_Completion = 11,
+		Time_Left = 21
+	}
+
+	/// <summary>
+	/// Indexes into BATTLE_COMMENT2[0] for text joined after a TENIOHA2_ENUM line.
+	/// </summary>
+	public enum BATTLE_COMMENT2_ENUM {
+		Auto_Target = 21
+	}
+
+	/// <summary>
+	/// Sound effect numbers for SoundManagerScript.PlaySE. 12 is also the number
+	/// PlayerSubShipScript plays when an own ship is lost.
+	/// </summary>
+	public enum SOUND_SE_ENUM {
+		Player_Damaged = 12
+	}
+
 }

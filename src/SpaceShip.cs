@@ -131,7 +131,7 @@ public class SpaceShip : MonoBehaviour {
 		// z comes from this ship, not from origin.
 		float X = origin.position.x + Random.Range(-0.1f,0.1f);
 		float Y = origin.position.y + Random.Range(-0.1f,0.1f);
-		GameObject _item = Instantiate(item,new Vector3(X,Y,transform.position.z),origin.rotation) as GameObject;
+		GameObject _item = Instantiate(this.item,new Vector3(X,Y,transform.position.z),origin.rotation) as GameObject;
 		var item = _item.GetComponent<ItemBoxScript> ();
 		item.item_race = item_race;
 		item.item_no = item_no;
