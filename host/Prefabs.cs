@@ -9,67 +9,75 @@ using UnityEngine;
 /// </summary>
 public static class Prefabs
 {
+	// Each prefab is cached in one of these and built again after an engine reset (see Get).
 	static GameObject explosion, playerShotExplosion, enemyShotExplosion, barrierEffect, armorEffect;
 	static GameObject mainShot, subShot, barrageShot, enemyMainShot, enemySubShot, enemyBarrageShot;
 	static GameObject damage, item, armorBar, barrierBar, target, heat, electro, craft, partnerShip, enemy, backItem;
 
 	/// <summary>The ship-death and title explosion: a burst to look at (Default layer, touches nothing).</summary>
-	public static GameObject Explosion => explosion ??= ExplosionPrefab("Explosion", Layers.Default);
+	public static GameObject Explosion => Get(ref explosion, () => ExplosionPrefab("Explosion", Layers.Default));
 
 	/// <summary>A player shot's burst ("Explosion(Player)": hits enemies).</summary>
-	public static GameObject PlayerShotExplosion => playerShotExplosion ??= ExplosionPrefab("ExplosionPlayer", Layers.PlayerExplosion);
+	public static GameObject PlayerShotExplosion => Get(ref playerShotExplosion, () => ExplosionPrefab("ExplosionPlayer", Layers.PlayerExplosion));
 
 	/// <summary>An enemy shot's burst ("Explosion(Enemy)": hits the player's ships).</summary>
-	public static GameObject EnemyShotExplosion => enemyShotExplosion ??= ExplosionPrefab("ExplosionEnemy", Layers.EnemyExplosion);
+	public static GameObject EnemyShotExplosion => Get(ref enemyShotExplosion, () => ExplosionPrefab("ExplosionEnemy", Layers.EnemyExplosion));
 
 	/// <summary>Hit sparks on a barrier and on armor; their animation's end event removes them.</summary>
-	public static GameObject BarrierEffect => barrierEffect ??= Effect("BarrierEffect", typeof(ExplosionEffect));
-	public static GameObject ArmorEffect => armorEffect ??= Effect("ArmorEffect", typeof(ExplosionEffect));
+	public static GameObject BarrierEffect => Get(ref barrierEffect, () => Effect("BarrierEffect", typeof(ExplosionEffect)));
+	public static GameObject ArmorEffect => Get(ref armorEffect, () => Effect("ArmorEffect", typeof(ExplosionEffect)));
 
 	/// <summary>The player's main shot (Shot1), also the Title's.</summary>
-	public static GameObject MainShot => mainShot ??= Shot("Shot1", Layers.PlayerShot, WeaponData.weapon_data_main, PlayerShotExplosion);
-	public static GameObject SubShot => subShot ??= Shot("SubShot", Layers.PlayerShot, WeaponData.weapon_data_sub, PlayerShotExplosion);
-	public static GameObject BarrageShot => barrageShot ??= Shot("BarrageShot", Layers.PlayerShot, WeaponData.weapon_data_barrage, PlayerShotExplosion);
-	public static GameObject EnemyMainShot => enemyMainShot ??= Shot("EnemyShot1", Layers.EnemyShot, WeaponData.weapon_data_main, EnemyShotExplosion);
-	public static GameObject EnemySubShot => enemySubShot ??= Shot("EnemySubShot", Layers.EnemyShot, WeaponData.weapon_data_sub, EnemyShotExplosion);
-	public static GameObject EnemyBarrageShot => enemyBarrageShot ??= Shot("EnemyBarrageShot", Layers.EnemyShot, WeaponData.weapon_data_barrage, EnemyShotExplosion);
+	public static GameObject MainShot => Get(ref mainShot, () => Shot("Shot1", Layers.PlayerShot, WeaponData.weapon_data_main, PlayerShotExplosion));
+	public static GameObject SubShot => Get(ref subShot, () => Shot("SubShot", Layers.PlayerShot, WeaponData.weapon_data_sub, PlayerShotExplosion));
+	public static GameObject BarrageShot => Get(ref barrageShot, () => Shot("BarrageShot", Layers.PlayerShot, WeaponData.weapon_data_barrage, PlayerShotExplosion));
+	public static GameObject EnemyMainShot => Get(ref enemyMainShot, () => Shot("EnemyShot1", Layers.EnemyShot, WeaponData.weapon_data_main, EnemyShotExplosion));
+	public static GameObject EnemySubShot => Get(ref enemySubShot, () => Shot("EnemySubShot", Layers.EnemyShot, WeaponData.weapon_data_sub, EnemyShotExplosion));
+	public static GameObject EnemyBarrageShot => Get(ref enemyBarrageShot, () => Shot("EnemyBarrageShot", Layers.EnemyShot, WeaponData.weapon_data_barrage, EnemyShotExplosion));
 
 	/// <summary>The damage number (legacy GUIText).</summary>
-	public static GameObject Damage => damage ??= Build.Prefab("Damage", g => g.GetComponent<GUIText>().fontSize = 16, typeof(GUIText), typeof(DamageLabelScript));
+	public static GameObject Damage => Get(ref damage, () => Build.Prefab("Damage", g => g.GetComponent<GUIText>().fontSize = 16, typeof(GUIText), typeof(DamageLabelScript)));
 
 	/// <summary>The item box: homes on the player, picked up on layer "ItemBox"; a sprite per item race (0..10).</summary>
-	public static GameObject Item => item ??= Build.Prefab("ItemBox", g =>
+	public static GameObject Item => Get(ref item, () => Build.Prefab("ItemBox", g =>
 	{
 		g.layer = Layers.ItemBox;
 		g.GetComponent<SpriteRenderer>().sprite = Build.Blank("item");
 		g.GetComponent<BoxCollider2D>().size = new Vector2(0.3f, 0.3f);
 		g.GetComponent<ItemBoxScript>().ItemSpriteArray = Build.Blanks("item", NameData.ITEM_RACE.Length);
-	}, typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(Rigidbody2D), typeof(ItemBoxScript));
+	}, typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(Rigidbody2D), typeof(ItemBoxScript)));
 
 	/// <summary>A ship's own armor and barrier bars: a sprite per bar_mode (0 player, 1 craft, 2/4/5 partner groups, 3 enemy).</summary>
-	public static GameObject ArmorBar => armorBar ??= BarPrefab("ArmorBar");
-	public static GameObject BarrierBar => barrierBar ??= BarPrefab("BarrierBar");
+	public static GameObject ArmorBar => Get(ref armorBar, () => BarPrefab("ArmorBar"));
+	public static GameObject BarrierBar => Get(ref barrierBar, () => BarPrefab("BarrierBar"));
 
-	public static GameObject Target => target ??= Effect("Target", typeof(TargetScript), 0);
-	public static GameObject Heat => heat ??= Effect("Heat", typeof(EffectHeatScript), 0);
-	public static GameObject Electro => electro ??= Effect("Electro", typeof(EffectElectroScript), 0);
+	public static GameObject Target => Get(ref target, () => Effect("Target", typeof(TargetScript), 0));
+	public static GameObject Heat => Get(ref heat, () => Effect("Heat", typeof(EffectHeatScript), 0));
+	public static GameObject Electro => Get(ref electro, () => Effect("Electro", typeof(EffectElectroScript), 0));
 
 	/// <summary>A carrier craft the player's ship launches (createShip sets it up).</summary>
-	public static GameObject Craft => craft ??= Ship("PlayerSubShip", Layers.Player, 1, false, typeof(PlayerSubShipScript));
+	public static GameObject Craft => Get(ref craft, () => Ship("PlayerSubShip", Layers.Player, 1, false, typeof(PlayerSubShipScript)));
 
 	/// <summary>A fleet partner (SCS.partnerShip; createShip sets it up).</summary>
-	public static GameObject PartnerShip => partnerShip ??= Ship("PartnerShip", Layers.Player, 2, false, typeof(PlayerSubShipScript));
+	public static GameObject PartnerShip => Get(ref partnerShip, () => Ship("PartnerShip", Layers.Player, 2, false, typeof(PlayerSubShipScript)));
 
 	/// <summary>The enemy (SCS.Enemy; EnemyStart sets it up), with a sprite per EnemyData sprite number.</summary>
-	public static GameObject Enemy => enemy ??= Ship("Enemy", Layers.Enemy, 3, true, typeof(EnemyShip), g =>
-		g.GetComponent<EnemyShip>().EnemySpriteArray = Build.Blanks("enemy", Count(EnemyData.enemy_data, 1)));
+	public static GameObject Enemy => Get(ref enemy, () => Ship("Enemy", Layers.Enemy, 3, true, typeof(EnemyShip), g =>
+		g.GetComponent<EnemyShip>().EnemySpriteArray = Build.Blanks("enemy", Count(EnemyData.enemy_data, 1))));
 
 	/// <summary>A background flyer (SCS.BackItem; BackStart sets it up).</summary>
-	public static GameObject BackItem => backItem ??= Build.Prefab("BackItem", g =>
+	public static GameObject BackItem => Get(ref backItem, () => Build.Prefab("BackItem", g =>
 	{
 		g.GetComponent<SpriteRenderer>().sprite = Build.Blank("backitem");
 		g.GetComponent<BackgroundItemScript>().BackItemSpriteArray = Build.Blanks("backitem", Count(StageData.backitem_data, 1));
-	}, typeof(SpriteRenderer), typeof(Rigidbody2D), typeof(BackgroundItemScript));
+	}, typeof(SpriteRenderer), typeof(Rigidbody2D), typeof(BackgroundItemScript)));
+
+	/// <summary>The cached prefab, built again when the engine has been reset (a new run forgets every object).</summary>
+	static GameObject Get(ref GameObject cache, Func<GameObject> make)
+	{
+		if (cache == null) cache = make();
+		return cache;
+	}
 
 	/// <summary>One more than the largest number in column col of a table: the sprite count a script indexes it with.</summary>
 	public static int Count(string[][] table, int col) =>

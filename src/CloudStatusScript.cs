@@ -7,7 +7,8 @@ using CodeStage.AntiCheat.ObscuredTypes;
 
 /// <summary>
 /// Shows another player's status, fetched from the game server, on two switchable panels. Panel 1
-/// is redrawn every frame; panel 2 is filled only once, when the screen opens.
+/// is redrawn every frame; panel 2's name and level are written when the screen opens and again
+/// when the server data arrives.
 /// </summary>
 public class CloudStatusScript : MonoBehaviour {
 
@@ -123,7 +124,8 @@ public class CloudStatusScript : MonoBehaviour {
 			if(tra.name == "CloudStatusPanel2"){
 				panel2 = tra.gameObject;
 				foreach(Transform trasub2 in tra.transform){
-					// Panel 2 text is written only here, from CDS as it stands at Start. dispData
+					// Panel 2 text is written here, from CDS as it stands at Start, and its name and
+					// level again in POST2 once the reply is in. dispData
 					// never touches it.
 					if(trasub2.name == "Status2UserName"){ userText2 = trasub2.gameObject.GetComponent<Text>(); userText2.text = NameData.USER_NAME_S + CDS.user_name; }
 					if(trasub2.name == "Status2Level"){ levelText2 = trasub2.gameObject.GetComponent<Text>(); levelText2.text = NameData.ST_LEVEL_S + CDS.status_level; }
@@ -248,6 +250,8 @@ public class CloudStatusScript : MonoBehaviour {
 		var return_text = www.text as string;
 		//ユーザーデータ取得
 		CDS.setServerToCloudData( return_text );
+		userText2.text = NameData.USER_NAME_S + CDS.user_name;
+		levelText2.text = NameData.ST_LEVEL_S + CDS.status_level;
 	}
 
 	/// <summary>

@@ -439,6 +439,7 @@ public class EquipScript : MonoBehaviour {
 		numText.text = NameData.EQUIP_NAME[9];
 		bombText.text = NameData.EQUIP_NAME[10];
 		weightText.text = NameData.EQUIP_NAME[11];
+		levelText.text = NameData.EQUIP_NAME[12];
 		ammoText.text = NameData.EQUIP_NAME[13];
 		energyText.text = NameData.EQUIP_NAME[14];
 		heatText.text = NameData.EQUIP_NAME[15];

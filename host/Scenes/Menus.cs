@@ -32,9 +32,10 @@ public static partial class Scenes
 	{
 		Persistent();
 		SceneCotrol router = Build.Router();
-		GameObject root = Build.UI("Title", null, typeof(Canvas), typeof(TitleScript));
+		GameObject root = Build.UI("Canvas", null, typeof(Canvas), typeof(TitleScript));
 		TitleScript title = root.GetComponent<TitleScript>();
-		// PREFABS: title.explosion = Prefabs.Explosion; title.mainShot = Prefabs.MainShot; (host/Prefabs.cs is not there yet)
+		title.explosion = Prefabs.Explosion;
+		title.mainShot = Prefabs.MainShot;
 		MenuTexts(root.transform, "Title", "Title2", "Ver");
 		Build.Button(root.transform, "Start0", router, "Start0");
 		Build.Button(root.transform, "Start1", router, "Start1");

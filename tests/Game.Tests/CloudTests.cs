@@ -69,6 +69,7 @@ public class CloudTests : GameTest, IDisposable
 		Assert.Equal("120", Row("Tester")[24]);
 
 		DOS.gold = 450;
+		Host.Click("NextComment");
 		Click("SendDataButton", Comment(3));
 		Assert.Equal(id, (int)DOS.user_id);
 		Assert.Equal(1, server.PlayerCount);

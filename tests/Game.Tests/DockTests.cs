@@ -172,6 +172,7 @@ public class DockTests : GameTest
 		Host.Click("LV10Button");
 		Assert.Equal(NameData.BGMSELECT + "0", Host.Text("LV10Button/Text"));
 		Assert.Equal(0, DOS.battle_sound_id);
+		Assert.Contains(SoundManagerScript.Instance.GetComponents<AudioSource>(), a => a.isPlaying && a.clip.name == "bgm0");
 		Host.Click("BarButton");
 		Assert.Equal(NameData.STAGE_BAROUT[1], Host.Text("BarButton/Text"));
 		Host.Click("CommentButton");

@@ -28,7 +28,8 @@ public class FacilityTests : GameTest
 	static Transform Row(string key) =>
 		Host.FindAll("Key").Single(k => k.GetComponent<Text>().text == key).transform.parent;
 
-	static string RowText(string key, string child) => Row(key).Find(child).GetComponent<Text>().text;
+	/// <summary>The text of a row's child (a button's label).</summary>
+	static string RowText(string key, string child) => Row(key).Find(child).GetComponentInChildren<Text>().text;
 
 	static void PressRow(string key, string button)
 	{
@@ -63,7 +64,7 @@ public class FacilityTests : GameTest
 		Assert.Equal(4, (int)DOS.earth_level);
 		Assert.Equal(850, (int)DOS.population);
 		Assert.Equal(750, (int)DOS.gold);
-		Assert.Equal(NameData.CALTURE_COMMENT[7][0] + "\n" + NameData.TENIOHA[4] + "设计图：高机动型作业艇D77" + NameData.TENIOHA[5], Comment);
+		Assert.Equal(NameData.CALTURE_COMMENT[7][0] + "\n" + NameData.TENIOHA[4] + EarthLevelData.earth_level_data[3][2] + NameData.TENIOHA[5], Comment);
 		Assert.Equal(1, DOS.dev_ship_list[42]);
 		Assert.False(DOS.dev_ship_list.ContainsKey(43));
 		Assert.Contains("\"earth_level\":4", Saved);
@@ -212,6 +213,11 @@ public class FacilityTests : GameTest
 		Press("chipMinus");
 		Assert.Equal(0, DOS.chip_list[0]);
 		Assert.Equal(NameData.LEV + "0" + NameData.SRASH + "2", RowText("0", "Text2"));
+
+		// The rows save nothing; the hub saves on entry.
+		Host.Click("ToMain");
+		Go("Earth");
+		Assert.Contains("\"chip_list_max_Vals\":[2]", Saved);
 	}
 
 	[Fact]
@@ -223,16 +229,16 @@ public class FacilityTests : GameTest
 		// Ships: 0 at its top, 1 built (upgrade 25 gold), 2 a blueprint (200 gold), 3 none.
 		Press("ShipButton");
 		Assert.Equal(PlayerData.player_data.Length, Host.Find("Content").transform.childCount);
-		Assert.Equal(NameData.FACT_B[7], RowText("0", "Button/Text"));
-		Assert.Equal(NameData.FACT_B[3], RowText("1", "Button/Text"));
-		Assert.Equal(NameData.FACT_B[3], RowText("2", "Button/Text"));
-		Assert.Equal(NameData.FACT_B[0], RowText("3", "Button/Text"));
+		Assert.Equal(NameData.FACT_B[7], RowText("0", "Button"));
+		Assert.Equal(NameData.FACT_B[3], RowText("1", "Button"));
+		Assert.Equal(NameData.FACT_B[3], RowText("2", "Button"));
+		Assert.Equal(NameData.FACT_B[0], RowText("3", "Button"));
 		PressRow("2", "Button");
 		PressRow("3", "Button");
 		Assert.False(DOS.ship_list.ContainsKey(2));
 		DOS.gold = 200;
 		Press("ShipButton");
-		Assert.Equal(NameData.FACT_B[1], RowText("2", "Button/Text"));
+		Assert.Equal(NameData.FACT_B[1], RowText("2", "Button"));
 		PressRow("2", "Button");
 		Assert.Equal(1, DOS.ship_list[2]);
 		Assert.Equal(0, (int)DOS.gold);
@@ -242,35 +248,37 @@ public class FacilityTests : GameTest
 		DOS.dev_ship_list[1] = 5;
 		DOS.gold = 125;
 		Press("ShipButton");
-		Assert.Equal(NameData.FACT_B[6], RowText("1", "Button/Text"));
+		Assert.Equal(NameData.FACT_B[6], RowText("1", "Button"));
 		PressRow("1", "Button");
 		Assert.Equal(5, DOS.dev_ship_list[1]);
 		DOS.resource = 12;
 		PressRow("1", "Button");
 		Assert.Equal(6, DOS.dev_ship_list[1]);
-		Assert.Equal(0, (int)DOS.gold + (int)DOS.resource);
+		Assert.Equal(0, (int)DOS.gold);
+		Assert.Equal(0, (int)DOS.resource);
 
-		// Main 1 needs main 0 (1 level) and 100 gold; sub 1 needs sub 0 at 2 levels; barrage 1 needs 10 gold.
+		// Main 1 needs main 0 (1 level) and 100 gold; sub 1 needs sub 0 at 2 levels; barrage 1 needs barrage 0 and 10 gold.
 		DOS.gold = 99;
 		Press("MainButton");
-		Assert.Equal(NameData.FACT_B[3], RowText("0,1", "Button/Text"));
+		Assert.Equal(NameData.FACT_B[3], RowText("0,1", "Button"));
 		PressRow("0,1", "Button");
 		Assert.False(DOS.main_weapon_list.ContainsKey(1));
 		DOS.gold = 110;
 		PressRow("0,1", "Button");
 		Assert.Equal(1, DOS.main_weapon_list[1]);
 		Assert.Equal(0, DOS.main_weapon_list[0]);
-		Assert.Equal(NameData.FACT_B[4], RowText("0,1", "Button/Text"));
+		Assert.Equal(NameData.FACT_B[4], RowText("0,1", "Button"));
 
+		DOS.gold = 100;
 		Press("SubButton");
-		Assert.Equal(NameData.FACT_B[4], RowText("1,1", "Button/Text"));
+		Assert.Equal(NameData.FACT_B[4], RowText("1,1", "Button"));
 		PressRow("1,1", "Button");
 		Assert.False(DOS.sub_weapon_list.ContainsKey(1));
 
 		Press("BarrageButton");
 		PressRow("2,1", "Button");
 		Assert.Equal(1, DOS.barrage_weapon_list[1]);
-		Assert.Equal(0, (int)DOS.gold);
+		Assert.Equal(90, (int)DOS.gold);
 
 		// Generator 1 needs generator 0 and 100 gold.
 		Press("GeneButton");

@@ -30,6 +30,13 @@ public abstract class GameTest : IDisposable
 		Host.Wait(0.1f);
 	}
 
+	/// <summary>Quits and starts the program again on the same save folder.</summary>
+	protected void Restart()
+	{
+		Host.Start(dataDir);
+		Host.Wait(Host.Frame);
+	}
+
 	protected static void Go(string scene)
 	{
 		Host.Wait(0.1f);
