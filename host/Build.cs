@@ -63,7 +63,7 @@ public static class Build
 	public static Button Button(Transform parent, string name, UnityEngine.Object target = null, string method = null, params object[] args)
 	{
 		GameObject g = UI(name, parent, typeof(Image), typeof(Button));
-		Text(g.transform, "Text", name);
+		Text(g.transform, "Text");
 		Button b = g.GetComponent<Button>();
 		if (target != null) b.onClick.AddPersistentListener(target, method, args);
 		return b;

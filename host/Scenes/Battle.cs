@@ -56,7 +56,8 @@ public static partial class Scenes
 			"TextBarrierNum", "TextArmorNum", "MTextAmmo", "STextAmmo", "BTextAmmo", "HTextNum", "TextCoShipNum", "TextTargetName",
 			"TextBarrier", "TextArmor", "AButtonT", "OwnButtonT", "OwnCameraButtonT", "CButtonT", "CButtonBT", "CButton3T", "CCButtonT" })
 			Build.Text(c, t);
-		Build.Text(c, "TextStageClear", NameData.STAGE_CLEAR).enabled = false;
+		// The clear banner: shown (enabled) by StageCotrolScript; no script gives it a text, so it carries its name.
+		Build.Text(c, "TextStageClear", "TextStageClear").enabled = false;
 		Build.Text(Build.UI("CommentLine", c, typeof(Image)).transform, "Comment");
 		Build.Text(Build.UI("CommentLine2", c, typeof(Image)).transform, "Comment2");
 		Build.UI("CommandLine", c, typeof(Image));

@@ -29,12 +29,13 @@ namespace UnityEngine
 		/// <summary>Forgets every object, coroutine and scene (a fresh start, as a new run of the program).</summary>
 		public static void Reset()
 		{
-			foreach (GameObject g in objects)
+			// Prefabs are assets: they outlive a run.
+			foreach (GameObject g in objects.Where(g => !IsPrefab(g)))
 			{
 				g.destroyed = true;
 				foreach (Component c in g.components) c.destroyed = true;
 			}
-			objects.Clear();
+			objects.RemoveAll(g => g.destroyed);
 			coroutines.Clear();
 			pendingDestroy.Clear();
 			sceneOps.Clear();

@@ -12,12 +12,13 @@ public class BattleTests : GameTest
 	static PlayerShip Ship => Object.FindObjectOfType<PlayerShip>();
 
 	/// <summary>A new commander, in the state setup gives them, at the briefing of the stage, then its start button.</summary>
-	void ToBattle(int stage, Action<DataObjectScript> setup = null)
+	void ToBattle(int stage, Action<DataObjectScript> setup = null, int difficulty = 0)
 	{
 		NewGameToEarth();
 		setup?.Invoke(DOS);
 		Object.FindObjectOfType<SceneCotrol>().ToStart(stage);
 		Go("GameStart");
+		for (int i = 0; i < difficulty; i++) Host.Click("EL1Button");
 		Host.Click("GameSButton");
 		Go("GameScene");
 	}
@@ -34,8 +35,11 @@ public class BattleTests : GameTest
 	}
 
 	/// <summary>The player has flown this stage up to the given distance (just short of its boss).</summary>
-	static void Flown(int distance) =>
-		typeof(StageCotrolScript).GetField("distance", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Stage, distance);
+	static void Flown(int distance)
+	{
+		foreach (string f in new[] { "distance", "distance_temp" })
+			typeof(StageCotrolScript).GetField(f, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Stage, distance);
+	}
 
 	/// <summary>Runs frames until cond holds, at most seconds of game time.</summary>
 	static bool WaitFor(Func<bool> cond, float seconds)
@@ -75,22 +79,290 @@ public class BattleTests : GameTest
 		Assert.Equal(NameData.ENEMY_NUM + enemies.Length, Host.Text("TextEnemyNum"));
 	}
 
+	/// <summary>An energy main gun (paid from the barrier), a homing sub weapon and the barrage, aimed by AUTO.</summary>
 	[Fact]
 	public void WeaponsFireHitAndKillForExpAndLevel()
 	{
-		ToBattle(0, d => { d.sub_weapon_no = 16; d.sub_weapon_list[16] = 1; d.exp = 9; });
+		ToBattle(0, d => { d.main_weapon_no = 4; d.sub_weapon_no = 16; d.sub_weapon_list[16] = 1; d.exp = 9; });
+		PlayerShip ship = Ship;
+		Assert.Equal(NameData.ENERGY_SUM + ship.mainEGain, Host.Text("MTextAmmo"));
 		FireAll();
 		Assert.Equal(NameData.AUTO_ARRAY[1], Host.Text("AButton/Text"));
+		Assert.True(WaitFor(() => ship.barrier < ship.max_barrier, 5));
 		bool damageShown = false;
-		Assert.True(WaitFor(() => (damageShown |= Object.FindObjectsOfType<DamageLabelScript>().Length > 0) && Stage != null && DOS.enemy_defeat > 0, 20));
+		Assert.True(WaitFor(() => (damageShown |= Object.FindObjectsOfType<DamageLabelScript>().Length > 0) && DOS.enemy_defeat > 0, 20));
 		Assert.True(damageShown);
 		Assert.Equal(NameData.DEFEAT + 1, Host.Text("TextDefeat"));
 		Assert.Equal(10, (int)DOS.exp);
 		Assert.Equal(1, (int)DOS.status_level);
 		Assert.Equal(1, DOS.enemy_list[0]);
-		Assert.NotEmpty(Object.FindObjectsOfType<ItemBoxScript>());
-		PlayerShip ship = Ship;
-		Assert.True(ship.mainAmmo < ship.mainAmmoMax && ship.subAmmo < ship.subAmmoMax && ship.barrageAmmo < ship.barrageAmmoMax);
+		Assert.True(ship.subAmmo < ship.subAmmoMax && ship.barrageAmmo < ship.barrageAmmoMax);
 		Assert.Equal(ship.subAmmo + "/" + ship.subAmmoMax, Host.Text("STextAmmo"));
+
+		ItemBoxScript item = Object.FindObjectOfType<ItemBoxScript>();
+		float far = Vector2.Distance(item.transform.position, ship.transform.position);
+		Host.Wait(1);
+		Assert.True(Vector2.Distance(item.transform.position, ship.transform.position) < far);
+	}
+
+	static string Saved => PlayerPrefs.GetString("save0");
+
+	[Fact]
+	public void BossAtTheStagesDistanceLeadsToTheNextStage()
+	{
+		ToBattle(0, Veteran);
+		FireAll();
+		Flown(int.Parse(StageData.stage_data[0][5]));
+		Assert.True(WaitFor(() => Object.FindObjectsOfType<EnemyShip>().Any(e => e.isBoss), 2));
+		Assert.Equal(NameData.STAGE_WARN, Host.Text("BossAlert"));
+		Assert.True(WaitFor(() => DOS.stage_number == 1, 40));
+		Assert.Equal(NameData.STAGE + StageData.stage_data[1][2], Host.Text("TextStage"));
+		Assert.Equal(NameData.STAGE_BOSS_CLEAR, Host.Text("BossAlert"));
+		Assert.Contains("GameScene", Engine.LoadedScenes);
+	}
+
+	/// <summary>The area clear's rewards by difficulty (resource ×1 on Easy, ×4 on Hard, and that difficulty's clear count);
+	/// StageClear then adds the flown days, the humans and the resource, merges the loot, saves; retry opens the briefing.</summary>
+	[Theory]
+	[InlineData(0, 1)]
+	[InlineData(2, 4)]
+	public void AreaClearRewardsByDifficultyThenStageClearMergesSavesAndRetries(int difficulty, int resourceTimes)
+	{
+		ToBattle(9, d => { Veteran(d); d.earth_level = 7; d.clear_area_list[0] = 1; d.clear_area_list1[0] = 1; }, difficulty);
+		Assert.Equal(difficulty, (int)DOS.enemy_level);
+		System.Collections.Generic.Dictionary<int, int>[] lists = { DOS.clear_area_list, DOS.clear_area_list1, DOS.clear_area_list2 };
+		int clears = lists[difficulty].TryGetValue(0, out int c) ? c : 0;
+		FireAll();
+		Flown(int.Parse(StageData.stage_data[9][5]));
+		Assert.True(WaitFor(() => DOS.stage_clear, 40));
+		Assert.True(Host.Find("TextStageClear").GetComponent<UnityEngine.UI.Text>().enabled);
+		Assert.Equal(1, (int)DOS.max_area);
+		Assert.Equal(clears + 1, lists[difficulty][0]);
+		int resource = int.Parse(StageData.area_data[0][8]) * resourceTimes;
+		Assert.Equal(resource, DOS.clear_resource_num);
+
+		int humans = 0;
+		while (!Engine.LoadedScenes.Contains("StageClear") && Time.time < 60)
+		{
+			humans = DOS.humans_temp;
+			Host.Wait(Host.Frame);
+		}
+		Host.Wait(0.1f);
+		Assert.Equal(NameData.STAGE_POP + NameData.PLUS + (DOS.population - humans) + NameData.POP_NUM, Host.Text("EarthPop"));
+		Assert.Equal(resource, (int)DOS.resource);
+		Assert.Equal(NameData.STAGE_RESOURCE + resource, Host.Text("EarthResource"));
+		Assert.Equal(NameData.STAGE_CLEAR3 + 30, Host.Text("DayName"));
+		Assert.Equal(2, (int)DOS.game_month);
+		Assert.Empty(DOS.main_weapon_list_temp);
+		Assert.Contains("\"max_area\":1", Saved);
+		Assert.Contains("\"resource\":" + resource + ",", Saved);
+
+		Host.Click("ReButton");
+		Go("GameStart");
+		Assert.Equal(int.Parse(StageData.area_data[0][16]), (int)DOS.stage_number);
+	}
+
+	[Fact]
+	public void RetreatEndsTheStageWithItsCountsAndTheWarpPoint()
+	{
+		ToBattle(0);
+		Host.Click("SpaceToEarth");
+		Assert.True(Ship.run_ship_r);
+		float retreat = float.Parse(PlayerData.getPlayerData(0)[12]);
+		Host.Wait(retreat + 0.5f);
+		Assert.True(Ship.isBack);
+		Assert.True(WaitFor(() => Engine.LoadedScenes.Contains("StageClear"), 3));
+		Assert.Equal(0, (int)DOS.warp_area);
+		Assert.Equal(0, (int)DOS.warp_stage);
+		Assert.Equal(0, (int)DOS.warp_enemy_level);
+		Host.Wait(0.1f);
+		Assert.Equal(NameData.STAGE_CLEAR, Host.Text("Title"));
+		Assert.StartsWith(NameData.STAGE_CLEAR2, Host.Text("DistName"));
+		Assert.True(DOS.distance >= (int)retreat);
+		Assert.Contains("\"warp_area\":0,", Saved);
+	}
+
+	[Fact]
+	public void ArmorRunsOutThenGameOverShowsResultsDropsLootAndSaves()
+	{
+		ToBattle(80, d => d.max_area = 9);
+		Host.Click("AButton");
+		Host.Click("MButton");
+		Assert.True(WaitFor(() => DOS.game_over, 60));
+		Assert.Null(Ship);
+		Assert.True(WaitFor(() => Engine.LoadedScenes.Contains("GameOver"), 6));
+		Host.Wait(0.1f);
+		Assert.Equal(NameData.STAGE_CLEAR1 + 0, Host.Text("GetName"));
+		Assert.Equal(NameData.STAGE_CLEAR2 + DOS.distance, Host.Text("DistName"));
+		Assert.Equal(NameData.STAGE_CLEAR3 + DOS.distance / 10, Host.Text("DayName"));
+		Assert.Equal(2 + DOS.distance / 10, (int)DOS.game_date);
+		Assert.True(DOS.game_over_scene);
+		Assert.Equal(1, (int)DOS.game_over_num);
+		Assert.Equal(0, DOS.humans_temp);
+		Assert.Empty(DOS.main_weapon_list_temp);
+		Assert.Contains("\"game_over_num\":1,", Saved);
+	}
+
+	/// <summary>Items the ship drops (as the medical and transport ships do) fly to it and are collected: each kind.</summary>
+	[Fact]
+	public void ItemsFlyToTheShipAndAreCollected()
+	{
+		ToBattle(0);
+		Host.Click("MButton");
+		Host.Wait(4.5f);
+		PlayerShip ship = Ship;
+		Assert.True(ship.mainAmmo < ship.mainAmmoMax);
+		int gold = DOS.gold;
+		int[] numbers = { 3, 2, 1, 2, 50, 7, 5, 10, 1, 10, 100 };
+		for (int race = 0; race < numbers.Length; race++)
+		{
+			ship.outItem(race, numbers[race]);
+			Assert.True(WaitFor(() => Object.FindObjectsOfType<ItemBoxScript>().Length == 0, 2));
+			if (race == 7 || race == 9) Assert.Contains(NameData.ITEM_RACE[race], Host.Text("CommentLine/Comment"));
+		}
+		Assert.Equal(1, DOS.main_weapon_list_temp[3]);
+		Assert.Equal(1, DOS.sub_weapon_list_temp[2]);
+		Assert.Equal(1, DOS.barrage_weapon_list_temp[1]);
+		Assert.Equal(1, DOS.generator_list_temp[2]);
+		Assert.Equal(1, DOS.dev_ship_list_temp[5]);
+		Assert.Equal(NameData.ITEM_NUM + 5, Host.Text("TextItemNum"));
+		Assert.Equal(gold + 50, (int)DOS.gold);
+		Assert.Equal(NameData.STAGE_HUMANS + 7, Host.Text("TextHumans"));
+		Assert.Equal(1, (int)DOS.max_armor_plus);
+		Assert.Equal("81/81", Host.Text("TextArmorNum"));
+		Assert.Equal(ship.mainAmmoMax, ship.mainAmmo);
+	}
+
+	[Fact]
+	public void CraftLaunchAndReturnFormationsTargetsCameraAndSpeed()
+	{
+		ToBattle(0, d => { d.subship_no = 1; d.earth_level = 3; d.chip_list[12] = 1; });
+		PlayerShip ship = Ship;
+		Host.Click("HButton");
+		Assert.True(WaitFor(() => Object.FindObjectsOfType<PlayerSubShipScript>().Any(p => p.isPartnerShip == 0), 4));
+		Assert.Equal(1, ship.current_sub_ship_out);
+		Assert.Equal(ship.current_sub_ship_have + "/" + ship.max_sub_ship_out, Host.Text("HTextNum"));
+		Host.Click("HButton");
+
+		Host.Click("CButton");
+		Assert.Equal(1, ship.move_set);
+		Assert.Equal("icon1", Host.Find("CButton").GetComponent<UnityEngine.UI.Image>().sprite.name);
+		Host.Click("CButton");
+		Assert.Equal(0, ship.move_set);
+		Host.Click("CCButton");
+		Assert.Equal(1, ship.c_move_set);
+
+		for (int i = 0; i < 3; i++) Host.Click("AButton");
+		Assert.Equal(NameData.AUTO_ARRAY[3], Host.Text("AButton/Text"));
+		Assert.Equal(1, DOS.target_update_mode);
+		Assert.True(WaitFor(() => Object.FindObjectsOfType<EnemyShip>().Length >= 2, 15));
+		Host.Wait(2.1f);
+		EnemyShip near = Object.FindObjectsOfType<EnemyShip>().OrderBy(e => Vector2.Distance(ship.transform.position, e.transform.position)).First();
+		Assert.Same(near.GetComponent<SpaceShip>(), ship.targetShip);
+
+		Camera cam = Camera.main;
+		Host.Click("CameraZoomOut");
+		Assert.Equal(4f, cam.orthographicSize);
+		Assert.Equal(4f, (float)DOS.cameraSize);
+		Vector3 at = cam.transform.position;
+		Input.SetPointer(new Vector3(800, 360, 0), true);
+		Host.Wait(Host.Frame * 2);
+		Input.SetPointer(new Vector3(700, 360, 0), true);
+		Host.Wait(Host.Frame * 2);
+		Input.SetPointer(new Vector3(700, 360, 0), false);
+		Host.Wait(Host.Frame);
+		Assert.True(cam.transform.position.x > at.x);
+
+		Host.Click("SpeedButton");
+		Assert.Equal(1.2f, (float)DOS.game_speed);
+		Assert.Equal(1.2f, Time.timeScale);
+		Assert.Equal(NameData.SPEED_ARRAY[1], Host.Text("SpeedButton/Text"));
+
+		Assert.True(WaitFor(() => !Object.FindObjectsOfType<PlayerSubShipScript>().Any(p => p.isPartnerShip == 0), 40));
+		Assert.Equal(0, ship.current_sub_ship_out);
+	}
+
+	[Fact]
+	public void ClearingTheLastAreaOpensTheEnding()
+	{
+		ToBattle(89, d => { Veteran(d); d.max_area = 9; });
+		FireAll();
+		Flown(int.Parse(StageData.stage_data[89][5]));
+		Assert.True(WaitFor(() => Engine.LoadedScenes.Contains("Ending1"), 60));
+		Host.Wait(0.1f);
+		Assert.Equal(NameData.ENDING_COMMENT[0][0], Host.Text("Comment"));
+	}
+
+	[Fact]
+	public void InSoloPlayTheShipStopsFollowsTheTargetAndTheCursor()
+	{
+		ToBattle(0, d => d.consortship_list.Clear());
+		PlayerShip ship = Ship;
+		Assert.True(ship.isOne);
+		Assert.True(Host.Find("OwnButton").activeSelf);
+		Assert.Empty(Host.FindAll("CButton"));
+		Host.Click("AButton");
+		Assert.True(WaitFor(() => ship.targetShip != null, 10));
+		Vector3 at = ship.transform.position;
+		Host.Wait(1);
+		Assert.Equal(at, ship.transform.position);
+		Host.Click("OwnButton");
+		Assert.Equal((int)NameData.SET_SELECT_NUMBER.Target, ship.move_set_own);
+		float before = Vector2.Distance(ship.transform.position, ship.targetShip.transform.position);
+		Host.Wait(2);
+		Assert.True(Vector2.Distance(ship.transform.position, ship.targetShip.transform.position) < before);
+		Host.Click("OwnButton");
+		Assert.Equal((int)NameData.SET_SELECT_NUMBER.Cursor, ship.move_set_own);
+		Host.Click("LButton");
+		Input.SetPointer(new Vector3(640, 100, 0), true);
+		Host.Wait(Host.Frame * 2);
+		Input.SetPointer(new Vector3(640, 100, 0), false);
+		Vector3 aim = Object.FindObjectOfType<Aim>().transform.position;
+		before = Vector2.Distance(ship.transform.position, aim);
+		Host.Wait(2);
+		Assert.True(Vector2.Distance(ship.transform.position, aim) < before);
+	}
+
+	/// <summary>A hit, less the commander's damage-reduction skill (type 1, level 1 on a new game), takes the barrier first
+	/// and only the rest from the armor (a hull that never evades, a generator with barrier 11).</summary>
+	[Fact]
+	public void DamageGoesThroughTheBarrierThenTheArmor()
+	{
+		ToBattle(0, d => { d.ship_no = 16; d.generator_no = 4; });
+		PlayerShip ship = Ship;
+		int armor = ship.armor;
+		Assert.Equal(11, ship.barrier);
+		EnemyShip enemy = null;
+		Assert.True(WaitFor(() => (enemy = Object.FindObjectOfType<EnemyShip>()) != null, 10));
+		int hit = int.Parse(WeaponData.getWeaponDataMain(6)[6]) - FunctionScript.getJukuLv(DOS, DOS.ship_type_list[1]);
+		SpaceShip gun = enemy.GetComponent<SpaceShip>();
+		gun.MainShot(ship.transform, 6, WeaponData.EnemyShotMode, WeaponData.FromEnemy, 0, 0, 0, 0, 0);
+		Host.Wait(Host.Frame);
+		Assert.Equal(0, ship.barrier);
+		Assert.Equal(armor - (hit - 11), ship.armor);
+		gun.MainShot(ship.transform, 6, WeaponData.EnemyShotMode, WeaponData.FromEnemy, 0, 0, 0, 0, 0);
+		Host.Wait(Host.Frame);
+		Assert.Equal(armor - (hit - 11) - hit, ship.armor);
+		Host.Wait(Host.Frame);
+		Assert.Equal(ship.armor + "/" + ship.max_armor, Host.Text("TextArmorNum"));
+	}
+
+	/// <summary>A level needs 10·(1+L²) experience: 25 points take level 0 to 2, each level a status point for the job
+	/// (the trainee's status 0, which also adds to each kill's experience).</summary>
+	[Fact]
+	public void ExperienceRaisesTheLevelByItsThresholds()
+	{
+		ToBattle(0);
+		int status = DOS.status_list[(int)DOS.job_id];
+		Stage.AddPoint(25, 0);
+		Assert.Equal(2, (int)DOS.status_level);
+		Assert.Equal(25, (int)DOS.exp);
+		Assert.Equal(status + 2, DOS.status_list[(int)DOS.job_id]);
+		Stage.AddPoint(20, 0);
+		Assert.Equal(47, (int)DOS.exp);
+		Assert.Equal(2, (int)DOS.status_level);
+		Stage.AddPoint(1, 0);
+		Assert.Equal(50, (int)DOS.exp);
+		Assert.Equal(3, (int)DOS.status_level);
 	}
 }
