@@ -92,27 +92,18 @@ public static class Build
 	public static SceneCotrol Router() => Add<SceneCotrol>("SceneCotrol");
 
 	/// <summary>A prefab: built once, kept out of every scene, copied by Instantiate.</summary>
-	public static GameObject Prefab(string name, Action<GameObject> fill, params Type[] components)
-	{
-		string scene = Engine.CurrentScene;
-		Engine.CurrentScene = Engine.PrefabScene;
-		try
-		{
-			GameObject g = Obj(name, null, components);
-			fill?.Invoke(g);
-			return g;
-		}
-		finally { Engine.CurrentScene = scene; }
-	}
+	public static GameObject Prefab(string name, Action<GameObject> fill, params Type[] components) => InPrefabs(() => Obj(name, null, components), fill);
 
 	/// <summary>A UI prefab (RectTransform root).</summary>
-	public static GameObject UIPrefab(string name, Action<GameObject> fill, params Type[] components)
+	public static GameObject UIPrefab(string name, Action<GameObject> fill, params Type[] components) => InPrefabs(() => UI(name, null, components), fill);
+
+	static GameObject InPrefabs(Func<GameObject> make, Action<GameObject> fill)
 	{
 		string scene = Engine.CurrentScene;
 		Engine.CurrentScene = Engine.PrefabScene;
 		try
 		{
-			GameObject g = UI(name, null, components);
+			GameObject g = make();
 			fill?.Invoke(g);
 			return g;
 		}

@@ -37,7 +37,10 @@ public static class Host
 		for (int i = 0; i < frames; i++)
 		{
 			if (WWW.Pending > 0) System.Threading.Thread.Sleep((int)(Frame * 1000));
+			int loads = Engine.SceneLoads;
 			Engine.Step(Frame);
+			// A scene loaded at the end of the last frame gets its first frame (Start) before any input, as on screen.
+			if (i == frames - 1 && Engine.SceneLoads != loads) Engine.Step(Frame);
 		}
 	}
 

@@ -14,6 +14,7 @@ public static partial class Scenes
 		// The camera first: DamageLabelScript finds the first Camera, MouseDrag2 Camera.main.
 		GameObject cam = Build.Obj("Main Camera", null, typeof(Camera), typeof(Rigidbody2D), typeof(CameraControl), typeof(MouseDrag2));
 		cam.tag = "MainCamera";
+		cam.GetComponent<Rigidbody2D>().drag = 10f;
 		cam.transform.position = new Vector3(StageData.cameraStartPosition, 0, -10);
 		CameraControl camera = cam.GetComponent<CameraControl>();
 

@@ -18,6 +18,8 @@ namespace UnityEngine
 		/// <summary>Builds the named scene's objects; the host registers it.</summary>
 		public static Action<string> SceneBuilder;
 		public static readonly List<string> LoadedScenes = new List<string>();
+		/// <summary>How many scene loads have been carried out.</summary>
+		public static int SceneLoads { get; private set; }
 		public static Action<string> Log = m => Console.Error.WriteLine(m);
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
@@ -199,6 +201,7 @@ namespace UnityEngine
 			if (obj is GameObject g)
 			{
 				foreach (Transform ch in g._transform.children.ToList()) DestroyNow(ch._gameObject);
+				Physics2D.Leave(g);
 				foreach (Component c in g.components.ToList()) DestroyComponent(c);
 				g.destroyed = true;
 				g._transform.parent_?.children.Remove(g._transform);
@@ -241,6 +244,7 @@ namespace UnityEngine
 			LoadedScenes.Clear();
 			LoadedScenes.Add(name);
 			CurrentScene = name;
+			SceneLoads++;
 			SceneBuilder?.Invoke(name);
 		}
 
@@ -249,6 +253,7 @@ namespace UnityEngine
 			string active = CurrentScene;
 			LoadedScenes.Add(name);
 			CurrentScene = name;
+			SceneLoads++;
 			try { SceneBuilder?.Invoke(name); }
 			finally { CurrentScene = active; }
 		}

@@ -10,6 +10,8 @@ namespace UnityEngine
 		public Vector2 velocity;
 		public float mass = 1f;
 		public float gravityScale = 0f;
+		/// <summary>Linear drag: the velocity fades by 1/(1 + drag·dt) each step.</summary>
+		public float drag;
 		public bool isKinematic;
 
 		/// <summary>A one-step force: the velocity changes by F/m over one physics step.</summary>
@@ -98,7 +100,10 @@ namespace UnityEngine
 		{
 			foreach (Rigidbody2D r in Engine.FindAll(typeof(Rigidbody2D)).Cast<Rigidbody2D>().ToList())
 				if (r.velocity.x != 0 || r.velocity.y != 0)
+				{
 					r._gameObject._transform.position += (Vector3)(r.velocity * dt);
+					if (r.drag > 0) r.velocity = r.velocity * (1f / (1f + r.drag * dt));
+				}
 
 			List<Collider2D> cols = Engine.FindAll(typeof(Collider2D)).Cast<Collider2D>().Where(c => c.enabled).ToList();
 			Dictionary<Collider2D, Rigidbody2D> bodies = cols.ToDictionary(c => c, c => c.attachedRigidbody);
@@ -118,6 +123,18 @@ namespace UnityEngine
 				if (!now.Contains((a, b))) Send(a, b, "OnTriggerExit2D");
 			touching.Clear();
 			touching.UnionWith(now);
+		}
+
+		/// <summary>An object being destroyed ends its touches at once, while it can still be read: the one left gets
+		/// OnTriggerExit2D (Unity's callbacks on disable).</summary>
+		internal static void Leave(GameObject g)
+		{
+			foreach ((Collider2D a, Collider2D b) in touching.Where(p => p.Item1._gameObject == g || p.Item2._gameObject == g).ToList())
+			{
+				touching.Remove((a, b));
+				if (a._gameObject == g) Notify(b, a, "OnTriggerExit2D");
+				else Notify(a, b, "OnTriggerExit2D");
+			}
 		}
 
 		static void Send(Collider2D a, Collider2D b, string message)
