@@ -22,8 +22,9 @@ public static class Host
 		Engine.Reset();
 		Screen.SetResolution(1280, 720, false);
 		Application.persistentDataPath = dataDir ?? Environment.GetEnvironmentVariable("GAME_DATA_DIR") ?? System.IO.Path.Combine(AppContext.BaseDirectory, "save");
+		// The ranking server: the stand-in on this machine (GAME_SERVER_URL, else its default port).
 		string server = Environment.GetEnvironmentVariable("GAME_SERVER_URL");
-		if (!string.IsNullOrEmpty(server)) CommonData.server_name = server.EndsWith("/") ? server : server + "/";
+		CommonData.server_name = string.IsNullOrEmpty(server) ? "http://127.0.0.1:8080/php/" : server.EndsWith("/") ? server : server + "/";
 		Layers.Apply();
 		Engine.SceneBuilder = Scenes.Make;
 		SceneManager.LoadScene("Title");
