@@ -45,9 +45,14 @@ public static class Host
 		}
 	}
 
-	/// <summary>Active objects by name, or by a path ending in it ("Panel/Button").</summary>
-	public static List<GameObject> FindAll(string name) =>
-		Engine.Live.Where(g => g.name == name || Path(g).EndsWith("/" + name)).ToList();
+	/// <summary>Active objects by name, or by a path ending in it ("Panel/Button"); "NAME#2" is the second of a repeated one.</summary>
+	public static List<GameObject> FindAll(string name)
+	{
+		int hash = name.LastIndexOf('#');
+		if (hash > 0 && int.TryParse(name.Substring(hash + 1), out int n))
+			return FindAll(name.Substring(0, hash)).Skip(n - 1).Take(1).ToList();
+		return Engine.Live.Where(g => g.name == name || Path(g) == name || Path(g).EndsWith("/" + name)).ToList();
+	}
 
 	public static GameObject Find(string name)
 	{
@@ -57,9 +62,18 @@ public static class Host
 		{
 			List<GameObject> controls = all.Where(g => g.GetComponent<Selectable>() != null).ToList();
 			if (controls.Count == 1) return controls[0];
-			throw new ArgumentException(name + " is ambiguous: " + string.Join(", ", all.Select(Path)));
+			throw new ArgumentException(name + " is ambiguous: " + string.Join(", ", all.Select(Path)) + " (say " + name + "#1, #2, …)");
 		}
 		return all[0];
+	}
+
+	/// <summary>A control the player can reach: an overlay scene (the last loaded) covers the scenes under it.</summary>
+	static T Control<T>(string name) where T : Component
+	{
+		GameObject g = Find(name);
+		T c = g.GetComponent<T>() ?? throw new ArgumentException(name + " is not a " + typeof(T).Name);
+		if (Engine.SceneOf(g) != Engine.LoadedScenes.Last()) throw new ArgumentException(name + " is under the " + Engine.LoadedScenes.Last() + " overlay");
+		return c;
 	}
 
 	public static string Path(GameObject g)
@@ -71,23 +85,26 @@ public static class Host
 
 	public static void Click(string name)
 	{
-		Button b = Find(name).GetComponent<Button>() ?? throw new ArgumentException(name + " is not a button");
+		Button b = Control<Button>(name);
 		if (b.interactable) b.onClick.Invoke();
+		Wait(Frame);
 	}
 
 	public static void Type(string name, string text)
 	{
-		InputField f = Find(name).GetComponent<InputField>() ?? throw new ArgumentException(name + " is not an input field");
+		InputField f = Control<InputField>(name);
 		f.text = text;
 		f.onEndEdit.Invoke(text);
+		Wait(Frame);
 	}
 
 	public static void Set(string name, string value)
 	{
-		GameObject g = Find(name);
+		GameObject g = Control<Selectable>(name).gameObject;
 		if (g.GetComponent<Slider>() is Slider s) s.value = float.Parse(value, CultureInfo.InvariantCulture);
 		else if (g.GetComponent<Toggle>() is Toggle t) t.isOn = value == "1" || value.ToLowerInvariant() == "true" || value.ToLowerInvariant() == "on";
 		else throw new ArgumentException(name + " is neither a slider nor a toggle");
+		Wait(Frame);
 	}
 
 	/// <summary>The text of the active Text named name (or by path end).</summary>
@@ -97,13 +114,19 @@ public static class Host
 	{
 		StringBuilder sb = new StringBuilder();
 		sb.AppendLine("scenes: " + string.Join(", ", Engine.LoadedScenes));
-		foreach (GameObject g in Engine.Live.ToList())
+		List<GameObject> live = Engine.Live.ToList();
+		Dictionary<string, int> seen = new Dictionary<string, int>();
+		foreach (GameObject g in live)
 		{
-			if (g.GetComponent<Text>() is Text t && t.enabled && t.text != "") sb.AppendLine(Path(g) + ": " + t.text.Replace("\n", "\\n"));
-			if (g.GetComponent<Button>() != null) sb.AppendLine("[button] " + Path(g));
-			if (g.GetComponent<InputField>() is InputField f) sb.AppendLine("[input] " + Path(g) + " = " + f.text);
-			if (g.GetComponent<Slider>() is Slider s) sb.AppendLine("[slider] " + Path(g) + " = " + s.value.ToString(CultureInfo.InvariantCulture));
-			if (g.GetComponent<Toggle>() is Toggle tg) sb.AppendLine("[toggle] " + Path(g) + " = " + tg.isOn);
+			string p = Path(g);
+			seen[p] = seen.TryGetValue(p, out int n) ? n + 1 : 1;
+			// A path that repeats (list rows) is told apart by its number.
+			if (seen[p] > 1 || live.Count(o => o != g && Path(o) == p) > 0) p += "#" + seen[p];
+			if (g.GetComponent<Text>() is Text t && t.enabled && t.text != "") sb.AppendLine(p + ": " + t.text.Replace("\n", "\\n"));
+			if (g.GetComponent<Button>() != null) sb.AppendLine("[button] " + p);
+			if (g.GetComponent<InputField>() is InputField f) sb.AppendLine("[input] " + p + " = " + f.text);
+			if (g.GetComponent<Slider>() is Slider s) sb.AppendLine("[slider] " + p + " = " + s.value.ToString(CultureInfo.InvariantCulture));
+			if (g.GetComponent<Toggle>() is Toggle tg) sb.AppendLine("[toggle] " + p + " = " + tg.isOn);
 		}
 		sb.Append(StandIns());
 		return sb.ToString();
@@ -148,9 +171,9 @@ public static class Host
 			{
 				case "quit": return false;
 				case "show": output.Write(Show()); break;
-				case "click": Click(string.Join(" ", w.Skip(1))); Wait(Frame); break;
-				case "type": Type(w[1], w.Length > 2 ? w[2] : ""); Wait(Frame); break;
-				case "set": Set(w[1], w[2]); Wait(Frame); break;
+				case "click": Click(string.Join(" ", w.Skip(1))); break;
+				case "type": Type(w[1], w.Length > 2 ? w[2] : ""); break;
+				case "set": Set(w[1], w[2]); break;
 				case "wait": Wait(float.Parse(w[1], CultureInfo.InvariantCulture)); break;
 				case "press": Pointer(w, true); break;
 				case "move": Pointer(w, Input.GetMouseButton(0)); break;

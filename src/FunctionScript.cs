@@ -248,8 +248,8 @@ public class FunctionScript  {
 	//ChekPoint
 	public static int getStatusPoint(DataObjectScript DOS){
 		int chekpoint = 0;
-		// Only keys 0..Count-1 are summed. A key at or above Count is skipped.
-		for (int i = 0; i < DOS.status_list.Count; i ++) {
+		// Every job's points are summed, whatever its key.
+		foreach (int i in DOS.status_list.Keys) {
 			if(DOS.status_list.ContainsKey(i)){
 				if(DOS.status_list[i] > 0){
 					chekpoint += DOS.status_list[i];

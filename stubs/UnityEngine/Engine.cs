@@ -50,6 +50,8 @@ namespace UnityEngine
 		}
 
 		internal static bool IsPrefab(GameObject g) => g.Root().scene == PrefabScene;
+		/// <summary>The scene an object belongs to (its root's).</summary>
+		public static string SceneOf(GameObject g) => g.Root().scene;
 
 		internal static void Check(Object o)
 		{

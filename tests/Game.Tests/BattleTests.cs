@@ -92,13 +92,16 @@ public class BattleTests : GameTest
 		bool damageShown = false;
 		Assert.True(WaitFor(() => (damageShown |= Object.FindObjectsOfType<DamageLabelScript>().Length > 0) && DOS.enemy_defeat > 0, 20));
 		Assert.True(damageShown);
-		Assert.Equal(NameData.DEFEAT + 1, Host.Text("TextDefeat"));
-		Assert.Equal(10, (int)DOS.exp);
+		// One shot can take two at once; the exact EXP rule is ExperienceRaisesTheLevelByItsThresholds's.
+		int kills = DOS.enemy_defeat;
+		Assert.Equal(NameData.DEFEAT + kills, Host.Text("TextDefeat"));
+		Assert.InRange((int)DOS.exp, 9 + kills, 9 + kills * 2);
 		Assert.Equal(1, (int)DOS.status_level);
-		Assert.Equal(1, DOS.enemy_list[0]);
+		Assert.Equal(kills, DOS.enemy_list[0]);
 		Assert.True(ship.subAmmo < ship.subAmmoMax && ship.barrageAmmo < ship.barrageAmmoMax);
 		Assert.Equal(ship.subAmmo + "/" + ship.subAmmoMax, Host.Text("STextAmmo"));
 
+		Assert.True(WaitFor(() => Object.FindObjectOfType<ItemBoxScript>() != null, 20));
 		ItemBoxScript item = Object.FindObjectOfType<ItemBoxScript>();
 		float far = Vector2.Distance(item.transform.position, ship.transform.position);
 		Host.Wait(1);

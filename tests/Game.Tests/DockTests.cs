@@ -197,6 +197,7 @@ public class DockTests : GameTest
 		Go("Equip");
 		Host.Click("NextEquip");
 		Assert.Equal(63, (int)DOS.main_weapon_no);
+		Host.Click("deleteEquip");
 		Host.Click("ToMap");
 		Go("GameMap");
 		Host.Click("Moon");

@@ -19,14 +19,18 @@ public abstract class GameTest : IDisposable
 
 	protected static DataObjectScript DOS => UnityEngine.Object.FindObjectOfType<DataObjectScript>();
 
-	/// <summary>Starts slot 0 from the Title and, for a new commander, names them and goes on to Earth.</summary>
-	protected void NewGameToEarth(string name = "Tester")
+	/// <summary>Starts slot 0 from the Title and, for a new commander, names them and goes on to Earth, closing the
+	/// help that the first visit opens over it.</summary>
+	protected void NewGameToEarth(string name = "Tester", bool closeHelp = true)
 	{
 		Host.Click("Start0");
 		Host.Wait(0.1f);
 		Host.Type("InputName", name);
 		Host.Click("nextDisp");
 		Host.Click("nextDisp");
+		Host.Wait(0.1f);
+		if (!closeHelp) return;
+		Host.Click("deleteHelp");
 		Host.Wait(0.1f);
 	}
 

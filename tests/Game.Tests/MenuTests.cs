@@ -15,14 +15,6 @@ public class MenuTests : GameTest
 
 	static string Background => Host.Find("EathBack").GetComponent<Image>().sprite.name;
 
-	/// <summary>A new commander on Earth, with the help the first visit opens shut again.</summary>
-	void ToEarth(string name = "Tester")
-	{
-		NewGameToEarth(name);
-		Host.Click("deleteHelp");
-		Host.Wait(0.1f);
-	}
-
 	/// <summary>Leaves Earth and comes back, so that EarthScript starts again on what was prepared.</summary>
 	static void ReEnterEarth()
 	{
@@ -90,7 +82,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void EarthShowsItsStateWeatherAndFireworksAndOpensHelpAndFacilities()
 	{
-		NewGameToEarth();
+		NewGameToEarth(closeHelp: false);
 		Assert.Contains("Help", Engine.LoadedScenes);
 		Assert.Equal("bgm2", Music);
 		Assert.Equal(NameData.POPULASION + 0 + NameData.POP_NUM, Host.Text("Population"));
@@ -128,7 +120,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void FireworksCostGoldSometimesAddCitizensAndAreSaved()
 	{
-		ToEarth();
+		NewGameToEarth();
 		DOS.earth_level = 9;
 		DOS.gold = 25;
 		ReEnterEarth();
@@ -152,7 +144,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void SettingsAreSavedAndTheTitleTakesTwoPresses()
 	{
-		ToEarth("Old");
+		NewGameToEarth("Old");
 		Host.Click("ToSetting");
 		Go("Setting");
 		Assert.Equal(NameData.HOME_TITLE2[0], Host.Text("SettigTitle"));
@@ -195,7 +187,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void EndingShowsItsLine()
 	{
-		ToEarth();
+		NewGameToEarth();
 		UnityEngine.Object.FindObjectOfType<SceneCotrol>().ToEndhing1();
 		Go("Ending1");
 		Assert.Equal(NameData.ENDING_COMMENT[0][0], Comment);
@@ -207,7 +199,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void HelpOpensOnItsTopicPagesAndCloses()
 	{
-		NewGameToEarth();
+		NewGameToEarth(closeHelp: false);
 		int pages = NameData.HELP_TEXT[0].Length;
 		Assert.Equal(NameData.HELP_TITLE[0][0], Host.Text("HelpTitle"));
 		Assert.Equal("1" + NameData.SRASH + pages, Host.Text("HelpNum"));
@@ -229,8 +221,10 @@ public class MenuTests : GameTest
 	[Fact]
 	public void StatusShowsBothPagesAndSharesAScreenshot()
 	{
-		ToEarth("Cmdr");
+		NewGameToEarth("Cmdr");
 		DOS.gold = 42;
+		DOS.status_list[0] = 4;
+		DOS.status_list[3] = 6;
 		Host.Click("ToStatus");
 		Go("Status");
 		Assert.Equal(NameData.USER_NAME_S + "Cmdr", Host.Text("StatusUserName"));
@@ -239,9 +233,9 @@ public class MenuTests : GameTest
 		Assert.Empty(Host.FindAll("StatusGold"));
 		Assert.Equal(NameData.USER_NAME_S + "Cmdr", Host.Text("Status2UserName"));
 		string[] job = JobClassData.getJobData(0);
-		Assert.Equal(job[3] + NameData.PLUS + 0 + NameData.SRASH + job[4], Host.Text("Status2ST00"));
+		Assert.Equal(job[3] + NameData.PLUS + 4 + NameData.SRASH + job[4], Host.Text("Status2ST00"));
 		Assert.Equal(NameData.HATENA, Host.Text("Status2ST01"));
-		Assert.Equal(NameData.ALL_S + FunctionScript.getStatusPoint(DOS), Host.Text("Status2ST21"));
+		Assert.Equal(NameData.ALL_S + 10, Host.Text("Status2ST21"));
 		Host.Click("changePanel2");
 		Assert.Equal(NameData.GOLD_S + 42, Host.Text("StatusGold"));
 
@@ -262,7 +256,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void AdsReachTheNendAndAdMobStandIns()
 	{
-		ToEarth();
+		NewGameToEarth();
 		NendAdBanner[] banners = DOS.GetComponentsInChildren<NendAdBanner>();
 		Assert.True(banners[0].IsShown);
 		Assert.False(banners[1].IsShown);
