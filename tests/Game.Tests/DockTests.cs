@@ -60,6 +60,7 @@ public class DockTests : GameTest
 		Assert.Equal(NameData.EQUIP_NAME[0] + NameData.EQUIP_MODE[1], Host.Text("EquipTilte"));
 		Host.Click("EquipRemoveButton");
 		Assert.Equal(-1, (int)DOS.sub_weapon_no);
+		Assert.Equal(NameData.EQUIP_NAME[12], Host.Text("EquipLevel"));
 		Host.Click("deleteEquip");
 		Host.Click("ToEquip2");
 		Go("Equip");
