@@ -52,6 +52,12 @@ public static class Build
 		return t;
 	}
 
+	/// <summary>Texts under parent, in order.</summary>
+	public static void Texts(Transform parent, params string[] names)
+	{
+		foreach (string n in names) Text(parent, n);
+	}
+
 	public static Image Image(Transform parent, string name)
 	{
 		Image i = UI(name, parent, typeof(Image)).GetComponent<Image>();

@@ -105,9 +105,8 @@ public static partial class Scenes
 		StageClearScript clear = root.GetComponent<StageClearScript>();
 		Transform t = root.transform;
 		Build.CommentLine(t, clear);
-		foreach (string n in new[] { "Title", "GetName", "EarthLevel", "DistName", "DayName", "MainName", "SubName", "BarrageName",
-			"GeneratorName", "ShipName", "HumansName", "EarthPop", "EarthSarary", "EarthResource" })
-			Build.Text(t, n);
+		Build.Texts(t, "Title", "GetName", "EarthLevel", "DistName", "DayName", "MainName", "SubName", "BarrageName",
+			"GeneratorName", "ShipName", "HumansName", "EarthPop", "EarthSarary", "EarthResource");
 		Build.Button(t, "ReButton", clear, "reStartStage");
 		Build.Button(t, "ToMain", router, "ToMain");
 	}
@@ -118,7 +117,7 @@ public static partial class Scenes
 		SceneCotrol router = Build.Router();
 		GameObject root = Build.UI("GameOver", null, typeof(Canvas), typeof(GameOverScript));
 		Transform t = root.transform;
-		foreach (string n in new[] { "GetName", "DistName", "DayName" }) Build.Text(t, n);
+		Build.Texts(t, "GetName", "DistName", "DayName");
 		Build.Button(t, "ToMain", router, "ToMain");
 	}
 }

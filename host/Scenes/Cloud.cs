@@ -71,11 +71,10 @@ public static partial class Scenes
 		CloudStatusScript status = root.GetComponent<CloudStatusScript>();
 
 		Transform p1 = Build.Image(root.transform, "CloudStatusPanel").transform;
-		foreach (string n in new[] { "StatusUserName", "StatusLevel", "StatusShipName", "StatusGold", "StatusResource", "StatusHumans",
+		Build.Texts(p1, "StatusUserName", "StatusLevel", "StatusShipName", "StatusGold", "StatusResource", "StatusHumans",
 			"StatusDefeat", "StatusEXP", "StatusJob", "StatusClass", "StatusClassGold", "StatusBarrier", "StatusArmor", "StatusPopulation",
 			"StatusDist", "StatusEarthLevel", "StatusArea", "StatusGameOver", "StatusClear", "StatusClear1", "StatusClear2", "StatusClear3",
-			"StatusClear4" })
-			Build.Text(p1, n);
+			"StatusClear4");
 		Build.Button(p1, "changePanel1", status, "changePanel1");
 		Build.Button(p1, "deleteCloudStatus", router, "deleteCloudStatus");
 

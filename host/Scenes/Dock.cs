@@ -25,11 +25,6 @@ public static partial class Scenes
 		Build.Button(Build.Canvas().transform, "ToMap", router, "ToMap");
 	}
 
-	/// <summary>Texts under panel, in order.</summary>
-	static void Texts(Transform panel, params string[] names)
-	{
-		foreach (string n in names) Build.Text(panel, n);
-	}
 
 	/// <summary>An overlay root with its panel and the paging buttons; the close button unloads the overlay
 	/// through its own router (the scripts' CloseEquip would leave SceneCotrol's open flag set).</summary>
@@ -48,7 +43,7 @@ public static partial class Scenes
 
 	static void Build_Equip()
 	{
-		Texts(Overlay("Equip", typeof(EquipScript), "EquipPanel", "deleteEquip", true),
+		Build.Texts(Overlay("Equip", typeof(EquipScript), "EquipPanel", "deleteEquip", true),
 			"EquipTilte", "EquipType", "EquipName", "EquipSpeed", "EquipRange", "EquipPower", "EquipPenetrate", "EquipHoming",
 			"EquipReload", "EquipSanpu", "EquipNum", "EquipBomb", "EquipWeight", "EquipLevel", "EquipAmmo", "EquipGain",
 			"EquipHeat", "EquipElectro", "EquipWeaponNum");
@@ -56,14 +51,14 @@ public static partial class Scenes
 
 	static void Build_EquipGene()
 	{
-		Texts(Overlay("EquipGene", typeof(EquipGene), "EquipGenePanel", "deleteEquipGene", false),
+		Build.Texts(Overlay("EquipGene", typeof(EquipGene), "EquipGenePanel", "deleteEquipGene", false),
 			"EquipGeneTilte", "EquipGeneType", "EquipGeneName", "EquipGeneBarrier", "EquipGeneBarrierReg", "EquipGeneWeight",
 			"EquipGeneLevel", "EquipGeneNum");
 	}
 
 	static void Build_EquipSubShip()
 	{
-		Texts(Overlay("EquipSubShip", typeof(EquipSubShip), "EquipSubShipPanel", "deleteEquipSubShip", true),
+		Build.Texts(Overlay("EquipSubShip", typeof(EquipSubShip), "EquipSubShipPanel", "deleteEquipSubShip", true),
 			"EquipSubShipTilte", "EquipSubShipName", "EquipSubShipType", "EquipSubShipFuel", "EquipSubShipWeight",
 			"EquipSubShipSpeed", "EquipSubShipLevel", "EquipSubShipNum");
 	}
@@ -129,7 +124,7 @@ public static partial class Scenes
 		GameStageScript script = root.GetComponent<GameStageScript>();
 		script.StageSpriteArray = Build.Blanks("stage", 27);
 		Transform t = root.transform;
-		Texts(t, "GameSTitle", "GameSName", "GameSEnemy", "GameSNum", "GameSObj", "GameSEnemyLev");
+		Build.Texts(t, "GameSTitle", "GameSName", "GameSEnemy", "GameSNum", "GameSObj", "GameSEnemyLev");
 		Build.Image(t, "GameSImage");
 		Build.Button(t, "GameSButton", script, "stageStart");
 		Build.Text(t, "GameSErrorText");
@@ -149,7 +144,7 @@ public static partial class Scenes
 		GameWarpScript script = root.GetComponent<GameWarpScript>();
 		script.StageSpriteArray = Build.Blanks("stage", 27);
 		Transform t = root.transform;
-		Texts(t, "GameSWName", "GameSWEnemy", "GameSWNum", "GameSWObj", "GameSWEnemyLev");
+		Build.Texts(t, "GameSWName", "GameSWEnemy", "GameSWNum", "GameSWObj", "GameSWEnemyLev");
 		Build.Button(t, "GameSWButton", script, "stageStart");
 		Build.Text(t, "GameSWErrorText");
 		Build.Button(t, "LV10Button", script, "SoundSelect");

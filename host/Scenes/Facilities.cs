@@ -77,7 +77,7 @@ public static partial class Scenes
 	{
 		Image info = Build.Image(parent, "infoPanel");
 		T list = Build.ScrollList<T>(info.transform);
-		foreach (string n in texts) Build.Text(info.transform, n);
+		Build.Texts(info.transform, texts);
 		Build.Button(info.transform, "closeComment2", target, "closeComment2");
 		return list;
 	}
@@ -93,8 +93,7 @@ public static partial class Scenes
 		Build.Button(t, "UpButton", calture, "upLevel");
 		Build.Text(Build.Button(t, "LV5Button", calture, "SoundTest").transform, "TEXT");
 		Build.CommentLine(t, calture);
-		foreach (string n in new[] { "EarthCLevel", "EarthCUpPer", "EarthCUpGold", "EarthCGold", "EarthCReduceCost", "EarthCPop" })
-			Build.Text(t, n);
+		Build.Texts(t, "EarthCLevel", "EarthCUpPer", "EarthCUpGold", "EarthCGold", "EarthCReduceCost", "EarthCPop");
 		Build.Button(t, "ToMain", router, "ToMain");
 	}
 
@@ -107,8 +106,7 @@ public static partial class Scenes
 		Transform t = root.transform;
 		Build.Text(t, "EarthHQTitle");
 		Build.Button(t, "UpButton", hq, "upClass");
-		foreach (string n in new[] { "StatusClass", "StatusClassNext", "StatusEXP", "StatusJob", "StatusJobExp", "StatusJobRemark", "StatusJobSP" })
-			Build.Text(t, n);
+		Build.Texts(t, "StatusClass", "StatusClassNext", "StatusEXP", "StatusJob", "StatusJobExp", "StatusJobRemark", "StatusJobSP");
 		Build.Button(t, "changeJobPre", hq, "changeJobPre");
 		Build.Button(t, "changeJob", hq, "changeJob");
 		Build.CommentLine(t, hq);

@@ -8,12 +8,6 @@ public static partial class Scenes
 {
 	static GameObject backItem;
 
-	/// <summary>Texts under parent, in order.</summary>
-	static void MenuTexts(Transform parent, params string[] names)
-	{
-		foreach (string n in names) Build.Text(parent, n);
-	}
-
 	/// <summary>The Earth's falling weather items and fireworks (EarthItemScript picks the sprite by number: 0 the
 	/// player's firework, 3 snow, 4 rain, 6 the holiday fireworks).</summary>
 	static GameObject BackItem
@@ -36,7 +30,7 @@ public static partial class Scenes
 		TitleScript title = root.GetComponent<TitleScript>();
 		title.explosion = Prefabs.Explosion;
 		title.mainShot = Prefabs.MainShot;
-		MenuTexts(root.transform, "Title", "Title2", "Ver");
+		Build.Texts(root.transform, "Title", "Title2", "Ver");
 		Build.Button(root.transform, "Start0", router, "Start0");
 		Build.Button(root.transform, "Start1", router, "Start1");
 	}
@@ -64,7 +58,7 @@ public static partial class Scenes
 		earth.BackItem = BackItem;
 		Transform t = root.transform;
 		Build.Image(t, "EathBack");
-		MenuTexts(t, "EarthTitle", "Population", "Gold", "YMD");
+		Build.Texts(t, "EarthTitle", "Population", "Gold", "YMD");
 		string[] labels = { "OsacoreT", "HomeT", "LibT", "CloudT", "HQT", "EathElevatorT", "NatureT", "IndustryT" };
 		string[] goes = { "ToOsacole", "ToHome", "ToLib", "ToCloud", "ToHQ", "ToMap", "ToCalture", "ToFactry" };
 		for (int i = 0; i < labels.Length; i++)
@@ -129,7 +123,7 @@ public static partial class Scenes
 		GameObject root = Build.UI("Help", null, typeof(Canvas), typeof(HelpScript));
 		HelpScript help = root.GetComponent<HelpScript>();
 		Transform panel = Build.UI("HelpPanel", root.transform, typeof(Image)).transform;
-		MenuTexts(panel, "HelpTitle", "HelpText", "HelpNum");
+		Build.Texts(panel, "HelpTitle", "HelpText", "HelpNum");
 		Build.Button(panel, "prePage", help, "prePage");
 		Build.Button(panel, "nextPage", help, "nextPage");
 		Build.Button(panel, "deleteHelp", router, "deleteHelp");
@@ -143,7 +137,7 @@ public static partial class Scenes
 		GameObject root = Build.UI("Status", null, typeof(Canvas), typeof(StatusScript));
 		StatusScript status = root.GetComponent<StatusScript>();
 		Transform panel = Build.UI("StatusPanel", root.transform, typeof(Image)).transform;
-		MenuTexts(panel, "StatusUserName", "StatusLevel", "StatusShipName", "StatusGold", "StatusResource", "StatusHumans",
+		Build.Texts(panel, "StatusUserName", "StatusLevel", "StatusShipName", "StatusGold", "StatusResource", "StatusHumans",
 			"StatusDefeat", "StatusEXP", "StatusJob", "StatusClass", "StatusClassGold", "StatusBarrier", "StatusArmor",
 			"StatusPopulation", "StatusDist", "StatusArea", "StatusGameOver");
 		Build.Button(panel, "TweetButton", status, "OnTweet");
@@ -151,7 +145,7 @@ public static partial class Scenes
 		Build.Button(panel, "deleteStatus", router, "deleteStatus");
 		GameObject page2 = Build.UI("StatusPanel2", root.transform, typeof(Image));
 		Transform panel2 = page2.transform;
-		MenuTexts(panel2, "Status2UserName", "Status2Level");
+		Build.Texts(panel2, "Status2UserName", "Status2Level");
 		for (int i = 0; i <= 21; i++) Build.Text(panel2, "Status2ST" + i.ToString("00"));
 		Build.Button(panel2, "changePanel2", status, "changePanel2");
 		Build.Button(panel2, "deleteStatus", router, "deleteStatus");
