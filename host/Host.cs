@@ -155,8 +155,7 @@ public static class Host
 	{
 		StringBuilder sb = new StringBuilder();
 		if (GoogleMobileAds.Api.BannerView.LastEvent != null) sb.AppendLine("ad: admob banner " + GoogleMobileAds.Api.BannerView.LastEvent + (GoogleMobileAds.Api.BannerView.IsShown ? " (shown)" : " (hidden)"));
-		if (GoogleMobileAds.Api.InterstitialAd.LastEvent != null) sb.AppendLine("ad: admob interstitial " + GoogleMobileAds.Api.InterstitialAd.LastEvent);
-		if (NendUnityPlugin.AD.NendAdInterstitial.LastEvent != null) sb.AppendLine("ad: nend interstitial " + NendUnityPlugin.AD.NendAdInterstitial.LastEvent);
+		if (GoogleMobileAds.Api.InterstitialAd.ShowCount > 0) sb.AppendLine("ad: admob interstitial shown " + GoogleMobileAds.Api.InterstitialAd.ShowCount + " times");
 		return sb.ToString();
 	}
 

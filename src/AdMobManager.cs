@@ -12,17 +12,9 @@ public class AdMobManager : MonoBehaviour {
 
 	private BannerView bannerView;
 	private InterstitialAd interstitial;
-	private InterstitialAd shownIt;
 
 	void Awake () {
 		DontDestroyOnLoad (gameObject);
-	}
-
-	void Start () {
-		// Loaded early so it is ready for the first game over.
-		if (interstitial == null) {
-			requestIt ();
-		}
 	}
 
 	public void showBanner () {
@@ -46,12 +38,7 @@ public class AdMobManager : MonoBehaviour {
 		}
 		if (interstitial.IsLoaded ()) {
 			interstitial.Show ();
-			// One show per load: the next one loads now, and the shown one is freed at the next
-			// show, after it has been closed.
-			if (shownIt != null) {
-				shownIt.Destroy ();
-			}
-			shownIt = interstitial;
+			// One show per load: the next one loads now.
 			requestIt ();
 		}
 	}

@@ -63,8 +63,9 @@ public class ScrollControllerFactory2 : MonoBehaviour
 		{
 			has_ship = true;
 		}
-		// An owned ship raises its development level, paying gold and resources. An unowned ship
-		// is built only after it has been developed at least once.
+		// An owned ship raises its development level, paying gold and resources, up to the top level
+		// (the flagship, 0, is never raised). An unowned ship is built only after it has been
+		// developed at least once.
 		if(has_ship == true)
 		{
 			// Cost scales with the current dev level. For example, a base of 100 at level 3 gives
@@ -81,7 +82,7 @@ public class ScrollControllerFactory2 : MonoBehaviour
 			if (need_resource > (int)DOS.resource_max || need_resource < 0) {
 				need_resource = (int)DOS.resource_max;
 			}					
-			if ((int)DOS.gold >= need_gold && (int)DOS.resource >= need_resource) {
+			if ((int)DOS.gold >= need_gold && (int)DOS.resource >= need_resource && DOS.dev_ship_list [dev_ship_no] < DOS.weapon_level_max && dev_ship_no != 0) {
 
 				if (DOS.dev_ship_list.ContainsKey (dev_ship_no) == true) {
 					DOS.dev_ship_list [dev_ship_no] = DOS.dev_ship_list [dev_ship_no] + 1;

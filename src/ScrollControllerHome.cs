@@ -11,7 +11,8 @@ public class ScrollControllerHome : MonoBehaviour
 
 	DataObjectScript DOS;
 
-	public RectTransform prefab;
+	[SerializeField]
+	private RectTransform prefab;
 
 	// Use this for initialization
 	void Start ()

@@ -19,10 +19,6 @@ public class SoundManagerScript : MonoBehaviour {
 	private DataObjectScript DOS;
 
 	void Awake () {
-		// The newest copy takes over; an older one falls silent.
-		if (Instance != null && Instance != this && Instance.bgmSource != null) {
-			Instance.bgmSource.Stop ();
-		}
 		Instance = this;
 		DontDestroyOnLoad (gameObject);
 
@@ -44,9 +40,6 @@ public class SoundManagerScript : MonoBehaviour {
 	}
 
 	public void PlayBGM (int bgm_no) {
-		if (bgm == null || bgm_no < 0 || bgm_no >= bgm.Length) {
-			return;
-		}
 		setVolume ();
 		// The same track keeps playing.
 		if (bgmSource.clip == bgm [bgm_no] && bgmSource.isPlaying) {
@@ -58,9 +51,6 @@ public class SoundManagerScript : MonoBehaviour {
 	}
 
 	public void PlaySE (int se_no) {
-		if (se == null || se_no < 0 || se_no >= se.Length || se [se_no] == null) {
-			return;
-		}
 		setVolume ();
 		if (seSource.mute) {
 			return;

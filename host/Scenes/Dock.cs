@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public static partial class Scenes
 {
 	/// <summary>SpaceDock has no script: the router, the buttons that open the three overlays (weapons in modes
-	/// 0, 1, 2, generator, support ship) and the way back to the map it lies on.</summary>
+	/// 0, 1, 2, generator, support ship), its help topic (3) and the way back to the map it lies on.</summary>
 	static void Build_SpaceDock()
 	{
 		SceneCotrol router = Build.Router();
@@ -15,14 +15,17 @@ public static partial class Scenes
 		for (int mode = 0; mode < 3; mode++) Build.Button(canvas, "ToEquip" + mode, router, "ToEquip", mode);
 		Build.Button(canvas, "ToEquipGene", router, "ToEquipGene");
 		Build.Button(canvas, "ToEquipSubShip", router, "ToEquipSubShip");
+		Build.Button(canvas, "ToHelp", router, "ToHelp", 3);
 		Build.Button(canvas, "ToMap", router, "ToMap");
 	}
 
-	/// <summary>SpaceBase: nothing in src/ says more than the router and the way back.</summary>
+	/// <summary>SpaceBase: nothing in src/ says more than the router, its help topic (4) and the way back.</summary>
 	static void Build_SpaceBase()
 	{
 		SceneCotrol router = Build.Router();
-		Build.Button(Build.Canvas().transform, "ToMap", router, "ToMap");
+		Transform canvas = Build.Canvas().transform;
+		Build.Button(canvas, "ToHelp", router, "ToHelp", 4);
+		Build.Button(canvas, "ToMap", router, "ToMap");
 	}
 
 
@@ -116,10 +119,11 @@ public static partial class Scenes
 
 	static int FirstStage(int area) => int.Parse(StageData.getAreaData(area)[16]);
 
-	/// <summary>The briefing: GameSButton before GameSErrorText, GameSEnemyLev before GameSEnemyText, as Start needs.</summary>
+	/// <summary>The briefing: GameSButton before GameSErrorText, GameSEnemyLev before GameSEnemyText, as Start needs;
+	/// the help on battle (6) and on AUTO firing (2).</summary>
 	static void Build_GameStart()
 	{
-		Build.Router();
+		SceneCotrol router = Build.Router();
 		GameObject root = Build.UI("GameStart", null, typeof(Canvas), typeof(GameStageScript));
 		GameStageScript script = root.GetComponent<GameStageScript>();
 		script.StageSpriteArray = Build.Blanks("stage", 27);
@@ -134,9 +138,12 @@ public static partial class Scenes
 		Build.Text(t, "GameSEnemyText");
 		Build.Button(t, "CommentButton", script, "CommentSelect");
 		Build.Button(t, "returnMap", script, "returnMap");
+		Build.Button(t, "ToHelp6", router, "ToHelp", 6);
+		Build.Button(t, "ToHelp2", router, "ToHelp", 2);
 	}
 
-	/// <summary>The warp briefing: as GameStart with the GameSW names; its EL1Button has no handler in the script.</summary>
+	/// <summary>The warp briefing: as GameStart with the GameSW names; its EL1Button, which the script labels but does
+	/// not handle (the difficulty is carried), is inactive.</summary>
 	static void Build_GameStartWarp()
 	{
 		Build.Router();
@@ -149,7 +156,7 @@ public static partial class Scenes
 		Build.Text(t, "GameSWErrorText");
 		Build.Button(t, "LV10Button", script, "SoundSelect");
 		Build.Button(t, "BarButton", script, "BarSelect");
-		Build.Button(t, "EL1Button");
+		Build.Button(t, "EL1Button").gameObject.SetActive(false);
 		Build.Text(t, "GameSWEnemyText");
 		Build.Button(t, "CommentButton", script, "CommentSelect");
 		Build.Button(t, "returnMap", script, "returnMap");

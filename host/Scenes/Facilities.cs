@@ -97,7 +97,7 @@ public static partial class Scenes
 		Build.Button(t, "ToMain", router, "ToMain");
 	}
 
-	/// <summary>HQ: promote the rank, change the job. The status texts come before CommentLine, whose first comment redraws them.</summary>
+	/// <summary>HQ: promote the rank, change the job, help on the job types (5). The status texts come before CommentLine, whose first comment redraws them.</summary>
 	static void Build_EarthHQ()
 	{
 		SceneCotrol router = Build.Router();
@@ -110,6 +110,7 @@ public static partial class Scenes
 		Build.Button(t, "changeJobPre", hq, "changeJobPre");
 		Build.Button(t, "changeJob", hq, "changeJob");
 		Build.CommentLine(t, hq);
+		Build.Button(t, "ToHelp", router, "ToHelp", 5);
 		Build.Button(t, "ToMain", router, "ToMain");
 	}
 
@@ -176,10 +177,10 @@ public static partial class Scenes
 			Build.Button(g.transform, "chipPlus", chip, "chipPlus");
 			Build.Button(g.transform, "chipMaxUp", chip, "chipMaxUp");
 		}, typeof(Image), typeof(ScrollControllerHome2));
-		list.prefab = (RectTransform)homeRow.transform;
+		SetRowPrefab(list, homeRow);
 	}
 
-	/// <summary>Factory: the development lists (ScrollControllerFactory), gold and resource shown in infoPanel.</summary>
+	/// <summary>Factory: the development lists (ScrollControllerFactory), gold and resource shown in infoPanel, help topic 1.</summary>
 	static void Build_EarthFactry()
 	{
 		SceneCotrol router = Build.Router();
@@ -194,6 +195,7 @@ public static partial class Scenes
 		Build.Button(t, "GeneButton", factory, "readGene");
 		Build.CommentLine(t, factory);
 		ScrollControllerFactory list = InfoPanel<ScrollControllerFactory>(t, factory, "goldText", "resourceText");
+		Build.Button(t, "ToHelp", router, "ToHelp", 1);
 		Build.Button(t, "ToMain", router, "ToMain");
 
 		// The row: ScrollControllerFactory fills Image1, Text1..Text8, Key and the state on Button, which develops it.

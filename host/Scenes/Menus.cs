@@ -107,13 +107,13 @@ public static partial class Scenes
 		Build.Button(Build.Canvas().transform, "ToSetting", router, "ToSetting");
 	}
 
-	/// <summary>The ending line, and the way back to Earth (the script has none).</summary>
+	/// <summary>The ending line, and the way on to the stage clear, which keeps the last stage's rewards (the script has none).</summary>
 	static void Build_Ending1()
 	{
 		SceneCotrol router = Build.Router();
 		GameObject root = Build.UI("Ending1", null, typeof(Canvas), typeof(Ending1Script));
 		Build.CommentLine(root.transform, null);
-		Build.Button(root.transform, "ToMain", router, "ToMain");
+		Build.Button(root.transform, "ToStageClear", router, "ToStageClear");
 	}
 
 	/// <summary>The paged help on DOS.help_id; closing unloads it through the router, which clears its open flag.</summary>

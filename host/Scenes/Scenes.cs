@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -30,8 +31,10 @@ public static partial class Scenes
 		{
 			GameObject sound = Build.Obj("SoundManager", null, typeof(AudioSource), typeof(AudioSource));
 			SoundManagerScript s = sound.AddComponent<SoundManagerScript>();
+			// Tracks 0..16, as the stage briefing and the culture hall's sound test cycle through them.
 			s.bgm = Build.Clips("bgm", 17);
-			s.se = Build.Clips("se", 16);
+			// Effects: the weapons' own (column 26), and 14, the highest that src/ names itself.
+			s.se = Build.Clips("se", new[] { WeaponData.weapon_data_main, WeaponData.weapon_data_sub, WeaponData.weapon_data_barrage }.Select(t => Prefabs.Count(t, 26)).Append(15).Max());
 			UnityEngine.Object.DontDestroyOnLoad(sound);
 		}
 		if (UnityEngine.Object.FindObjectOfType<AdMobManager>() == null)

@@ -66,11 +66,6 @@ namespace GameServer
 		/// <summary>When set, one line per request is written here.</summary>
 		public TextWriter Log { get; set; }
 
-		public int PlayerCount
-		{
-			get { lock (sync) { return players.Count; } }
-		}
-
 		/// <summary>
 		/// Serves on http://127.0.0.1:PORT/ until Stop. Port 0 picks a free port (see Port).
 		/// </summary>

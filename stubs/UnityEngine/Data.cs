@@ -31,12 +31,7 @@ namespace UnityEngine
 
 		public static bool HasKey(string key) => Values.ContainsKey(key);
 		public static string GetString(string key, string defaultValue = "") => Values.TryGetValue(key, out string v) ? v : defaultValue;
-		public static int GetInt(string key, int defaultValue = 0) => Values.TryGetValue(key, out string v) && int.TryParse(v, out int i) ? i : defaultValue;
-		public static float GetFloat(string key, float defaultValue = 0) => Values.TryGetValue(key, out string v) && float.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float f) ? f : defaultValue;
 		public static void SetString(string key, string value) { Values[key] = value; Save(); }
-		public static void SetInt(string key, int value) => SetString(key, value.ToString());
-		public static void SetFloat(string key, float value) => SetString(key, value.ToString(System.Globalization.CultureInfo.InvariantCulture));
-		public static void DeleteKey(string key) { Values.Remove(key); Save(); }
 		public static void Save()
 		{
 			Directory.CreateDirectory(Application.persistentDataPath);
@@ -122,7 +117,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>A real HTTP POST, form-encoded; isDone once the reply (or a failure) is in.</summary>
-	public class WWW : IDisposable
+	public class WWW
 	{
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
 		static int pending;
@@ -131,12 +126,9 @@ namespace UnityEngine
 
 		readonly Task task;
 		string body = "";
-		public string error { get; private set; }
-		public string url { get; }
 
 		public WWW(string url, WWWForm form)
 		{
-			this.url = url;
 			System.Threading.Interlocked.Increment(ref pending);
 			task = Send(url, form);
 		}
@@ -147,14 +139,12 @@ namespace UnityEngine
 			{
 				HttpResponseMessage r = await client.PostAsync(url, new FormUrlEncodedContent(form.fields)).ConfigureAwait(false);
 				body = await r.Content.ReadAsStringAsync().ConfigureAwait(false);
-				if (!r.IsSuccessStatusCode) error = ((int)r.StatusCode) + " " + r.ReasonPhrase;
 			}
-			catch (Exception e) { error = e.Message; }
+			catch (Exception) { }
 			finally { System.Threading.Interlocked.Decrement(ref pending); }
 		}
 
 		public bool isDone => task.IsCompleted;
 		public string text => isDone ? body : "";
-		public void Dispose() { }
 	}
 }

@@ -364,19 +364,15 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime { get; private set; }
-		public static float unscaledDeltaTime { get; private set; }
 		public static float time { get; private set; }
-		public static float realtimeSinceStartup { get; private set; }
 		public static float timeScale = 1f;
 		public static int frameCount { get; private set; }
-		internal static void Reset() { deltaTime = 0; time = 0; timeScale = 1f; frameCount = 0; realtimeSinceStartup = 0; }
+		internal static void Reset() { deltaTime = 0; time = 0; timeScale = 1f; frameCount = 0; }
 		internal static void Advance(float dt)
 		{
 			frameCount++;
-			unscaledDeltaTime = dt;
 			deltaTime = dt * timeScale;
 			time += deltaTime;
-			realtimeSinceStartup += dt;
 		}
 	}
 }

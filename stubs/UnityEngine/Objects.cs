@@ -137,7 +137,6 @@ namespace UnityEngine
 		public T[] GetComponents<T>() => components.Where(c => !c.destroyed).OfType<T>().ToArray();
 		public T GetComponentInChildren<T>() => _transform.GetComponentInChildren<T>();
 		public T[] GetComponentsInChildren<T>() => _transform.GetComponentsInChildren<T>();
-		public bool CompareTag(string t) => tag == t;
 	}
 
 	public class Component : Object
@@ -220,8 +219,6 @@ namespace UnityEngine
 			MethodInfo m = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			return StartCoroutine((IEnumerator)m.Invoke(this, null));
 		}
-		public void StopAllCoroutines() => Engine.coroutines.RemoveAll(c => c.owner == this);
-		public static void print(object message) => Debug.Log(message);
 	}
 
 	public class Transform : Component, IEnumerable
@@ -236,7 +233,6 @@ namespace UnityEngine
 		public int childCount => children.Count;
 		public Transform GetChild(int index) => children[index];
 		public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
-		public Transform root => parent_ == null ? this : parent_.root;
 
 		public Transform Find(string n)
 		{
@@ -265,9 +261,7 @@ namespace UnityEngine
 			}
 		}
 
-		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value.x, value.y, value.z); }
 		public Vector3 right => rotation * Vector3.right;
-		public Vector3 up => rotation * Vector3.up;
 
 		public void Translate(float x, float y, float z) => position += rotation * new Vector3(x, y, z);
 		public void Translate(Vector3 v) => Translate(v.x, v.y, v.z);
@@ -295,6 +289,5 @@ namespace UnityEngine
 	public sealed class RectTransform : Transform
 	{
 		public Vector2 sizeDelta;
-		public Vector2 anchoredPosition { get => localPosition; set => localPosition = value; }
 	}
 }

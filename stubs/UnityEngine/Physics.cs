@@ -9,10 +9,8 @@ namespace UnityEngine
 	{
 		public Vector2 velocity;
 		public float mass = 1f;
-		public float gravityScale = 0f;
 		/// <summary>Linear drag: the velocity fades by 1/(1 + drag·dt) each step.</summary>
 		public float drag;
-		public bool isKinematic;
 
 		/// <summary>A one-step force: the velocity changes by F/m over one physics step.</summary>
 		public void AddForce(Vector2 force) => velocity = velocity + force * (Physics2D.fixedStep / mass);
@@ -20,7 +18,6 @@ namespace UnityEngine
 
 	public class Collider2D : Behaviour
 	{
-		public bool isTrigger = true;
 		public Vector2 offset;
 		internal virtual void InitSize() { }
 		public Rigidbody2D attachedRigidbody
@@ -78,7 +75,6 @@ namespace UnityEngine
 		/// <summary>The project's layer names, set by the host from its project settings.</summary>
 		public static readonly string[] layerNames = new string[32];
 		public static string LayerToName(int layer) => layer >= 0 && layer < 32 ? layerNames[layer] ?? "" : "";
-		public static int NameToLayer(string layerName) => Array.IndexOf(layerNames, layerName);
 	}
 
 	public static class Physics2D
@@ -92,7 +88,6 @@ namespace UnityEngine
 			Physics2D.ignore[layer1, layer2] = ignore;
 			Physics2D.ignore[layer2, layer1] = ignore;
 		}
-		public static bool GetIgnoreLayerCollision(int layer1, int layer2) => ignore[layer1, layer2];
 
 		internal static void Reset() => touching.Clear();
 

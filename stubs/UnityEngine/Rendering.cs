@@ -75,23 +75,20 @@ namespace UnityEngine
 		public bool loop, mute;
 		public float volume = 1f;
 		public bool isPlaying { get; private set; }
-		/// <summary>What this source played last as a one-shot, and at what volume (the host prints it).</summary>
+		/// <summary>What this source played last as a one-shot (the host prints it).</summary>
 		public AudioClip lastOneShot;
-		public float lastOneShotVolume;
 		public void Play() => isPlaying = clip != null;
 		public void Stop() => isPlaying = false;
 		public void PlayOneShot(AudioClip c) => PlayOneShot(c, 1f);
 		public void PlayOneShot(AudioClip c, float volumeScale)
 		{
 			lastOneShot = c;
-			lastOneShotVolume = mute ? 0 : volume * volumeScale;
 		}
 	}
 
 	public static class Debug
 	{
 		public static void Log(object message) => Engine.Log(message?.ToString());
-		public static void LogWarning(object message) => Engine.Log(message?.ToString());
 		public static void LogError(object message) => Engine.Log(message?.ToString());
 	}
 
@@ -146,13 +143,11 @@ namespace UnityEngine
 	{
 		static bool pressed, wasPressed, next;
 		static Vector3 pointer, nextPointer;
-		static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 
 		/// <summary>The host feeds the pointer (screen pixels) and its button; they take effect at the next frame.</summary>
 		public static void SetPointer(Vector3 position, bool down) { nextPointer = position; next = down; }
-		public static void SetAxis(string name, float value) => axes[name] = value;
 
-		internal static void Reset() { pressed = wasPressed = next = false; pointer = nextPointer = Vector3.zero; axes.Clear(); }
+		internal static void Reset() { pressed = wasPressed = next = false; pointer = nextPointer = Vector3.zero; }
 		internal static void BeginFrame() { wasPressed = pressed; pressed = next; pointer = nextPointer; }
 
 		public static Vector3 mousePosition => pointer;
@@ -161,6 +156,7 @@ namespace UnityEngine
 		public static bool GetMouseButtonUp(int button) => button == 0 && !pressed && wasPressed;
 		public static bool GetButtonDown(string buttonName) => buttonName == "Fire1" && GetMouseButtonDown(0);
 		public static bool GetButtonUp(string buttonName) => buttonName == "Fire1" && GetMouseButtonUp(0);
-		public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out float v) ? v : 0f;
+		/// <summary>No keyboard or stick: the axes rest at 0.</summary>
+		public static float GetAxis(string axisName) => 0f;
 	}
 }

@@ -79,6 +79,19 @@ public class BattleTests : GameTest
 		Assert.Equal(NameData.ENEMY_NUM + enemies.Length, Host.Text("TextEnemyNum"));
 	}
 
+	/// <summary>Each weapon is heard with its own effect: the prototype rail gun names the highest, 18. It is paid from
+	/// the barrier, so the ship carries an atomic reactor (barrier 70).</summary>
+	[Fact]
+	public void TheRailGunSoundsItsOwnEffect()
+	{
+		ToBattle(0, d => { Veteran(d); d.sub_weapon_no = 29; d.sub_weapon_list[29] = 1; d.generator_no = 10; d.generator_list[10] = 1; });
+		Host.Click("AButton");
+		Host.Click("SButton");
+		AudioSource se = SoundManagerScript.Instance.seSource;
+		for (float t = 0; t < 30 && se.lastOneShot?.name != "se18"; t += Host.Frame) Host.Wait(Host.Frame);
+		Assert.Equal("se18", se.lastOneShot?.name);
+	}
+
 	/// <summary>An energy main gun (paid from the barrier), a homing sub weapon and the barrage, aimed by AUTO.</summary>
 	[Fact]
 	public void WeaponsFireHitAndKillForExpAndLevel()
@@ -193,7 +206,9 @@ public class BattleTests : GameTest
 		Host.Click("MButton");
 		Assert.True(WaitFor(() => DOS.game_over, 60));
 		Assert.Null(Ship);
+		int interstitials = GoogleMobileAds.Api.InterstitialAd.ShowCount;
 		Assert.True(WaitFor(() => Engine.LoadedScenes.Contains("GameOver"), 6));
+		Assert.Equal(interstitials + 1, GoogleMobileAds.Api.InterstitialAd.ShowCount);
 		Host.Wait(0.1f);
 		Assert.Equal(NameData.STAGE_CLEAR1 + 0, Host.Text("GetName"));
 		Assert.Equal(NameData.STAGE_CLEAR2 + DOS.distance, Host.Text("DistName"));
@@ -286,7 +301,7 @@ public class BattleTests : GameTest
 	}
 
 	[Fact]
-	public void ClearingTheLastAreaOpensTheEnding()
+	public void ClearingTheLastAreaOpensTheEndingThenStageClearKeepsItsRewards()
 	{
 		ToBattle(89, d => { Veteran(d); d.max_area = 9; });
 		FireAll();
@@ -294,6 +309,18 @@ public class BattleTests : GameTest
 		Assert.True(WaitFor(() => Engine.LoadedScenes.Contains("Ending1"), 60));
 		Host.Wait(0.1f);
 		Assert.Equal(NameData.ENDING_COMMENT[0][0], Host.Text("Comment"));
+		Assert.Equal("bgm1", SoundManagerScript.Instance.bgmSource.clip.name);
+		int resource = DOS.clear_resource_num;
+		Assert.True(resource > 0);
+
+		Host.Click("ToStageClear");
+		Go("StageClear");
+		Assert.Equal(resource, (int)DOS.resource);
+		Assert.True(DOS.population > 0);
+		Assert.Contains("\"resource\":" + resource + ",", Saved);
+		Assert.Contains("\"population\":" + DOS.population + ",", Saved);
+		Host.Click("ToMain");
+		Go("Earth");
 	}
 
 	[Fact]

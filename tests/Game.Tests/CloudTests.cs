@@ -52,6 +52,9 @@ public class CloudTests : GameTest, IDisposable
 	/// <summary>The row the server keeps for name (field 24 is gold).</summary>
 	string[] Row(string name) => server.Handle("sbsGetSubPlayerData.php", new Dictionary<string, string> { ["send_name"] = name }).Split(',');
 
+	/// <summary>How many commanders the server ranks.</summary>
+	int Players() => int.Parse(server.Handle("sbsGetRankData.php", new Dictionary<string, string>()).Split('/').Last());
+
 	/// <summary>Another commander, registered from elsewhere.</summary>
 	void Rival(string name, int cleared, string data) => server.Handle("sbsUserCreate.php", new Dictionary<string, string> {
 		["user_name"] = name, ["point4"] = cleared.ToString(), ["point3"] = "0", ["data"] = data });
@@ -72,7 +75,7 @@ public class CloudTests : GameTest, IDisposable
 		Host.Click("NextComment");
 		Click("SendDataButton", Comment(3));
 		Assert.Equal(id, (int)DOS.user_id);
-		Assert.Equal(1, server.PlayerCount);
+		Assert.Equal(1, Players());
 		Assert.Equal("450", Row("Tester")[24]);
 	}
 
@@ -89,7 +92,7 @@ public class CloudTests : GameTest, IDisposable
 		Host.Click("SendDataButton");
 		Assert.StartsWith(Comment(6), Host.Text("Comment"));
 		Host.Wait(0.5f);
-		Assert.Equal(0, server.PlayerCount);
+		Assert.Equal(0, Players());
 		Assert.Equal(-1, (int)DOS.user_id);
 	}
 
@@ -100,7 +103,7 @@ public class CloudTests : GameTest, IDisposable
 		ToCloud();
 		Click("SendDataButton", Comment(1));
 		Assert.Equal(-1, (int)DOS.user_id);
-		Assert.Equal(1, server.PlayerCount);
+		Assert.Equal(1, Players());
 	}
 
 	[Fact]
@@ -146,7 +149,7 @@ public class CloudTests : GameTest, IDisposable
 		Click("removeData", Comment(5));
 		Assert.Equal(-1, (int)DOS.user_id);
 		Assert.Equal(NameData.CLOUD_ID, Host.Text("EarthCloudID"));
-		Assert.Equal(0, server.PlayerCount);
+		Assert.Equal(0, Players());
 		Assert.Contains("\"user_id\":-1", PlayerPrefs.GetString("save0"));
 	}
 

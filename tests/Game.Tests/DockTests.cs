@@ -226,6 +226,7 @@ public class DockTests : GameTest
 		Assert.Equal(NameData.STAGE_START4W + StageData.getStatgeData(15)[2], Host.Text("GameSWNum"));
 		Assert.Equal(NameData.STAGE_START5 + NameData.ENEMY_LEV_ARRAY[1], Host.Text("GameSWEnemyLev"));
 		Assert.Equal(1, DOS.enemy_level);
+		Assert.Empty(Host.FindAll("EL1Button"));
 		Host.Click("GameSWButton");
 		Go("GameScene");
 	}

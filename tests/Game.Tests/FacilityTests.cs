@@ -1,4 +1,6 @@
 using System.Linq;
+using GoogleMobileAds.Api;
+using NendUnityPlugin.AD;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -225,6 +227,7 @@ public class FacilityTests : GameTest
 	{
 		NewGameToEarth();
 		Enter("ToFactry", "EarthFactry");
+		Assert.True(BannerView.IsShown);
 
 		// Ships: 0 at its top, 1 built (upgrade 25 gold), 2 a blueprint (200 gold), 3 none.
 		Press("ShipButton");
@@ -233,6 +236,14 @@ public class FacilityTests : GameTest
 		Assert.Equal(NameData.FACT_B[3], RowText("1", "Button"));
 		Assert.Equal(NameData.FACT_B[3], RowText("2", "Button"));
 		Assert.Equal(NameData.FACT_B[0], RowText("3", "Button"));
+		// The flagship's row stays at its top even with the 250 gold and 6 resource an upgrade would cost.
+		DOS.gold = 250;
+		DOS.resource = 6;
+		PressRow("0", "Button");
+		Assert.Equal(1, DOS.dev_ship_list[0]);
+		Assert.Equal(250, (int)DOS.gold);
+		DOS.gold = 0;
+		DOS.resource = 0;
 		PressRow("2", "Button");
 		PressRow("3", "Button");
 		Assert.False(DOS.ship_list.ContainsKey(2));
@@ -288,5 +299,9 @@ public class FacilityTests : GameTest
 		PressRow("1", "Button");
 		Assert.Equal(1, DOS.generator_list[1]);
 		Assert.Contains("\"generator_list_Keys\":[0,1]", Saved);
+
+		Enter("ToMain", "Earth");
+		Assert.False(BannerView.IsShown);
+		Assert.True(DOS.GetComponentsInChildren<NendAdBanner>()[0].IsShown);
 	}
 }

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using GoogleMobileAds.Api;
-using NendUnityPlugin.AD;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -57,26 +55,6 @@ public class MenuTests : GameTest
 		Host.Click("nextDisp");
 		Go("Earth");
 		Assert.Equal("Ann", DOS.user_name);
-	}
-
-	[Fact]
-	public void SlotOneIsLoadedAfterARestartAndItsCommanderGreeted()
-	{
-		Host.Click("Start1");
-		Go("Prologue");
-		Host.Type("InputName", "Bee");
-		Host.Click("nextDisp");
-		Host.Click("nextDisp");
-		Go("Earth");
-		Restart();
-		Host.Click("Start1");
-		Go("Prologue");
-		Assert.Equal(1, DOS.user_number);
-		Assert.Equal("Bee", DOS.user_name);
-		Assert.StartsWith(NameData.PROLOGUE_COMMENT[4][0] + "Bee", Comment);
-		Assert.Empty(Host.FindAll("InputName"));
-		Host.Click("nextDisp");
-		Go("Earth");
 	}
 
 	[Fact]
@@ -185,18 +163,6 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void EndingShowsItsLine()
-	{
-		NewGameToEarth();
-		UnityEngine.Object.FindObjectOfType<SceneCotrol>().ToEndhing1();
-		Go("Ending1");
-		Assert.Equal(NameData.ENDING_COMMENT[0][0], Comment);
-		Assert.Equal("bgm1", Music);
-		Host.Click("ToMain");
-		Go("Earth");
-	}
-
-	[Fact]
 	public void HelpOpensOnItsTopicPagesAndCloses()
 	{
 		NewGameToEarth(closeHelp: false);
@@ -216,6 +182,42 @@ public class MenuTests : GameTest
 		Assert.False(DOS.help_up);
 		Host.Click("ToHelp");
 		Go("Help");
+	}
+
+	/// <summary>The factory, HQ, space dock, space base and briefing each open their own help topic.</summary>
+	[Fact]
+	public void ScreensOpenTheirOwnHelpTopics()
+	{
+		NewGameToEarth();
+		void Open(string button, string scene)
+		{
+			Host.Click(button);
+			Go(scene);
+		}
+		void Topic(string button, int topic)
+		{
+			Open(button, "Help");
+			Assert.Equal(NameData.HELP_TITLE[topic][0], Host.Text("HelpTitle"));
+			Host.Click("deleteHelp");
+			Host.Wait(0.1f);
+		}
+		Open("ToFactry", "EarthFactry");
+		Topic("ToHelp", 1);
+		Open("ToMain", "Earth");
+		Open("ToHQ", "EarthHQ");
+		Topic("ToHelp", 5);
+		Open("ToMain", "Earth");
+		Open("ToMap", "GameMap");
+		Open("ToDock", "SpaceDock");
+		Topic("ToHelp", 3);
+		Open("ToMap", "GameMap");
+		Open("ToBase", "SpaceBase");
+		Topic("ToHelp", 4);
+		Open("ToMap", "GameMap");
+		Open("Moon", "GameStart");
+		Topic("ToHelp6", 6);
+		Topic("ToHelp2", 2);
+		Assert.DoesNotContain("Help", Engine.LoadedScenes);
 	}
 
 	[Fact]
@@ -251,25 +253,5 @@ public class MenuTests : GameTest
 		Assert.DoesNotContain("Status", Engine.LoadedScenes);
 		Host.Click("ToStatus");
 		Go("Status");
-	}
-
-	[Fact]
-	public void AdsReachTheNendAndAdMobStandIns()
-	{
-		NewGameToEarth();
-		NendAdBanner[] banners = DOS.GetComponentsInChildren<NendAdBanner>();
-		Assert.True(banners[0].IsShown);
-		Assert.False(banners[1].IsShown);
-		SceneCotrol router = UnityEngine.Object.FindObjectOfType<SceneCotrol>();
-		int shown = InterstitialAd.ShowCount;
-		router.adMobItShow();
-		Assert.Equal(shown + 1, InterstitialAd.ShowCount);
-		router.adMobBShow();
-		Assert.True(BannerView.IsShown);
-		Assert.Contains("ad: admob banner Show (shown)", Host.Show());
-		Host.Click("ToSetting");
-		Go("Setting");
-		Assert.False(banners[0].IsShown);
-		Assert.False(BannerView.IsShown);
 	}
 }

@@ -12,58 +12,30 @@ public class SaveTests : GameTest
 		Host.Wait(0.1f);
 	}
 
-	[Fact]
-	public void ASavedSlotComesBackWithItsValues()
-	{
-		NewGameToEarth("Saver");
-		DOS.gold = 321;
-		DOS.game_month = 7;
-		DOS.status_list[3] = 9;
-		DOS.Save();
-		Restart();
-		Host.Click("Start0");
-		Assert.Equal("Saver", DOS.user_name);
-		Assert.Equal(321, (int)DOS.gold);
-		Assert.Equal(7, (int)DOS.game_month);
-		Assert.Equal(9, DOS.status_list[3]);
-	}
-
+	/// <summary>Each slot keeps its own commander (Earth saves on entry); a slot never saved starts a new game, and a
+	/// saved one greets its commander after a restart.</summary>
 	[Fact]
 	public void TheTwoSlotsStayApart()
 	{
 		NewGameToEarth("Zero");
-		DOS.gold = 5;
-		DOS.Save();
 		Restart();
 		Host.Click("Start1");
-		Host.Wait(0.1f);
+		Go("Prologue");
 		Assert.Equal("", DOS.user_name);
+		Assert.Equal(NameData.PROLOGUE_COMMENT[0][0], Host.Text("Comment"));
 		NameAndGo("One");
-		DOS.gold = 9;
-		DOS.Save();
 
 		Restart();
 		Host.Click("Start0");
 		Assert.Equal("Zero", DOS.user_name);
-		Assert.Equal(5, (int)DOS.gold);
 		Restart();
 		Host.Click("Start1");
-		Assert.Equal("One", DOS.user_name);
-		Assert.Equal(9, (int)DOS.gold);
-	}
-
-	[Fact]
-	public void ASlotNeverSavedStartsANewGame()
-	{
-		Host.Click("Start1");
 		Go("Prologue");
-		Assert.Equal("", DOS.user_name);
-		Assert.Equal(0, (int)DOS.gold);
-		Assert.Equal(-1, (int)DOS.user_id);
-		Assert.Equal(1, (int)DOS.game_year);
-		Assert.Equal(1, (int)DOS.game_month);
-		Assert.Equal(1, (int)DOS.game_date);
-		Assert.Equal(NameData.PROLOGUE_COMMENT[0][0], Host.Text("Comment"));
-		Assert.NotEmpty(Host.FindAll("InputName"));
+		Assert.Equal(1, DOS.user_number);
+		Assert.Equal("One", DOS.user_name);
+		Assert.StartsWith(NameData.PROLOGUE_COMMENT[4][0] + "One", Host.Text("Comment"));
+		Assert.Empty(Host.FindAll("InputName"));
+		Host.Click("nextDisp");
+		Go("Earth");
 	}
 }

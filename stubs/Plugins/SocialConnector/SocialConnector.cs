@@ -3,7 +3,6 @@
 public static class SocialConnector
 {
 	public static string LastText { get; set; }
-	public static string LastUrl { get; set; }
 	public static string LastImagePath { get; set; }
 
 	/// <summary>How many times Share was called.</summary>
@@ -12,7 +11,6 @@ public static class SocialConnector
 	public static void Share(string text, string url, string textureUrl)
 	{
 		LastText = text;
-		LastUrl = url;
 		LastImagePath = textureUrl;
 		ShareCount++;
 	}

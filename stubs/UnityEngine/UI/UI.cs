@@ -133,8 +133,6 @@ namespace UnityEngine.Events
 		public void AddPersistentListener(Object target, string method, params object[] args) =>
 			persistent.Add(new Call { target = target, method = method, args = args });
 
-		public IEnumerable<string> PersistentMethods { get { foreach (Call c in persistent) yield return c.method; } }
-
 		internal UnityEventBase CloneWith(Dictionary<Object, Object> map)
 		{
 			UnityEventBase n = (UnityEventBase)Activator.CreateInstance(GetType());

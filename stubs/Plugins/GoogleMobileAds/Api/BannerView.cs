@@ -1,6 +1,6 @@
 // Stand-in for BannerView of the Google Mobile Ads plug-in (GoogleMobileAds.Api): a banner that only
 // records what was done with it. Nothing is drawn, fetched or paid. LastEvent holds the last action
-// of any banner ("LoadAd", "Show", "Hide", "Destroy"); IsShown says whether a banner is on screen.
+// of any banner ("LoadAd", "Show", "Hide"); IsShown says whether a banner is on screen.
 namespace GoogleMobileAds.Api
 {
 	public class BannerView
@@ -8,18 +8,11 @@ namespace GoogleMobileAds.Api
 		/// <summary>Last action of any banner, for the host to print; null before the first.</summary>
 		public static string LastEvent { get; set; }
 
-		/// <summary>True while a banner is shown (after Show, until Hide or Destroy).</summary>
+		/// <summary>True while a banner is shown (after Show, until Hide).</summary>
 		public static bool IsShown { get; set; }
-
-		public string AdUnitId { get; private set; }
-		public AdSize Size { get; private set; }
-		public AdPosition Position { get; private set; }
 
 		public BannerView(string adUnitId, AdSize size, AdPosition position)
 		{
-			AdUnitId = adUnitId;
-			Size = size;
-			Position = position;
 		}
 
 		public void LoadAd(AdRequest request)
@@ -36,12 +29,6 @@ namespace GoogleMobileAds.Api
 		public void Hide()
 		{
 			LastEvent = "Hide";
-			IsShown = false;
-		}
-
-		public void Destroy()
-		{
-			LastEvent = "Destroy";
 			IsShown = false;
 		}
 	}
