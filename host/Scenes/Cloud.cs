@@ -1,5 +1,3 @@
-using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -27,7 +25,7 @@ public static partial class Scenes
 		Build.Text(info.transform, "remarkText");
 		Build.Button(info.transform, "closeComment2", cloud, "closeComment2");
 
-		typeof(ScrollControllerCloud).GetField("prefab", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(list, CloudRow.transform);
+		SetRowPrefab(list, CloudRow);
 		list.player_info = CloudShips;
 	}
 
@@ -57,7 +55,7 @@ public static partial class Scenes
 		{
 			if (cloudShips != null) return cloudShips;
 			cloudShips = Build.Prefab("PlayerShip", null, typeof(PlayerShip)).GetComponent<PlayerShip>();
-			cloudShips.PlayerSpriteArray = Build.Blanks("Player", PlayerData.player_data.Select(r => int.Parse(r[1])).Append(19).Max() + 1);
+			cloudShips.PlayerSpriteArray = SpritesFor("Player", 1, 19, PlayerData.player_data);
 			return cloudShips;
 		}
 	}

@@ -19,9 +19,13 @@ public static partial class Scenes
 	static void SetRowPrefab(Component list, GameObject row) =>
 		list.GetType().GetField("prefab", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(list, row.transform);
 
+	/// <summary>How many entries reach the highest index the tables name in the given column (and least).</summary>
+	static int CountFor(int column, int least, params string[][][] tables) =>
+		tables.SelectMany(t => t).Select(r => int.Parse(r[column])).Append(least).Max() + 1;
+
 	/// <summary>Blank sprites enough for the highest index the tables name in the given column.</summary>
 	static Sprite[] SpritesFor(string prefix, int column, int least, params string[][][] tables) =>
-		Build.Blanks(prefix, tables.SelectMany(t => t).Select(r => int.Parse(r[column])).Append(least).Max() + 1);
+		Build.Blanks(prefix, CountFor(column, least, tables));
 
 	// The lists only borrow these components' sprites, so they stay prefabs and never run.
 	static PlayerShip FacilityShips
@@ -31,9 +35,7 @@ public static partial class Scenes
 			if (facilityShips != null) return facilityShips;
 			facilityShips = Build.Prefab("PlayerShip", null, typeof(PlayerShip)).GetComponent<PlayerShip>();
 			// Index 19 is the unknown ship; ship rows name column 1, ship types column 2.
-			facilityShips.PlayerSpriteArray = Build.Blanks("Player", new[] { 19 }
-				.Concat(PlayerData.player_data.Select(r => int.Parse(r[1])))
-				.Concat(PlayerData.ship_type_data.Select(r => int.Parse(r[2]))).Max() + 1);
+			facilityShips.PlayerSpriteArray = Build.Blanks("Player", System.Math.Max(CountFor(1, 19, PlayerData.player_data), CountFor(2, 19, PlayerData.ship_type_data)));
 			facilityShips.geneImage = Build.Blank("Gene");
 			return facilityShips;
 		}

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -34,7 +33,7 @@ public static partial class Scenes
 			// Tracks 0..16, as the stage briefing and the culture hall's sound test cycle through them.
 			s.bgm = Build.Clips("bgm", 17);
 			// Effects: the weapons' own (column 26), and 14, the highest that src/ names itself.
-			s.se = Build.Clips("se", new[] { WeaponData.weapon_data_main, WeaponData.weapon_data_sub, WeaponData.weapon_data_barrage }.Select(t => Prefabs.Count(t, 26)).Append(15).Max());
+			s.se = Build.Clips("se", CountFor(26, 14, WeaponData.weapon_data_main, WeaponData.weapon_data_sub, WeaponData.weapon_data_barrage));
 			UnityEngine.Object.DontDestroyOnLoad(sound);
 		}
 		if (UnityEngine.Object.FindObjectOfType<AdMobManager>() == null)
