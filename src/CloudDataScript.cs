@@ -223,8 +223,10 @@ public class CloudDataScript : MonoBehaviour {
         //プレイヤーステータス関連
         status_level = (int)DOS.status_level;
 		// These are shared references to the live dictionaries, not copies, so later changes in
-		// DOS show up here, though not in the key and value lists already filled.
+		// DOS show up here, though not in the key and value lists already filled. Each list is
+		// emptied first, so a later dataSet on the same object sends only the current entries.
 		status_list = DOS.status_list;
+        status_list_Keys.Clear(); status_list_Vals.Clear();
         foreach (var item in status_list) {
             status_list_Keys.Add(item.Key);
             status_list_Vals.Add(item.Value);
@@ -238,11 +240,13 @@ public class CloudDataScript : MonoBehaviour {
         earth_level = (int)DOS.earth_level;
         ship_no = (int)DOS.ship_no;
         dev_ship_list = DOS.dev_ship_list;
+        dev_ship_list_Keys.Clear(); dev_ship_list_Vals.Clear();
         foreach (var item in dev_ship_list) {
             dev_ship_list_Keys.Add(item.Key);
             dev_ship_list_Vals.Add(item.Value);
         }
         ship_list = DOS.ship_list;
+        ship_list_Keys.Clear(); ship_list_Vals.Clear();
         foreach (var item in ship_list) {
             ship_list_Keys.Add(item.Key);
             ship_list_Vals.Add(item.Value);
@@ -258,6 +262,7 @@ public class CloudDataScript : MonoBehaviour {
         game_over_num = (int)DOS.game_over_num;
         job_id = (int)DOS.job_id;
         job_list = DOS.job_list;
+        job_list_Keys.Clear(); job_list_Vals.Clear();
         foreach (var item in job_list) {
             job_list_Keys.Add(item.Key);
             job_list_Vals.Add(item.Value);
@@ -276,6 +281,7 @@ public class CloudDataScript : MonoBehaviour {
 
         class_id = (int)DOS.class_id;
         class_list = DOS.class_list;
+        class_list_Keys.Clear(); class_list_Vals.Clear();
         foreach (var item in class_list) {
             class_list_Keys.Add(item.Key);
             class_list_Vals.Add(item.Value);
@@ -299,11 +305,13 @@ public class CloudDataScript : MonoBehaviour {
         max_area = (int)DOS.max_area;
         chip_level = (int)DOS.chip_level;
         chip_list = DOS.chip_list;
+        chip_list_Keys.Clear(); chip_list_Vals.Clear();
         foreach (var item in chip_list) {
             chip_list_Keys.Add(item.Key);
             chip_list_Vals.Add(item.Value);
         }
         chip_list_max = DOS.chip_list_max;
+        chip_list_max_Keys.Clear(); chip_list_max_Vals.Clear();
         foreach (var item in chip_list_max) {
             chip_list_max_Keys.Add(item.Key);
             chip_list_max_Vals.Add(item.Value);
@@ -378,68 +386,81 @@ public class CloudDataScript : MonoBehaviour {
         }
 
         ship_type_list = DOS.ship_type_list;
+        ship_type_list_Keys.Clear(); ship_type_list_Vals.Clear();
         foreach (var item in ship_type_list) {
             ship_type_list_Keys.Add(item.Key);
             ship_type_list_Vals.Add(item.Value);
         }
         clear_area_list = DOS.clear_area_list;
+        clear_area_list_Keys.Clear(); clear_area_list_Vals.Clear();
         foreach (var item in clear_area_list) {
             clear_area_list_Keys.Add(item.Key);
             clear_area_list_Vals.Add(item.Value);
         }
         clear_area_list1 = DOS.clear_area_list1;
+        clear_area_list1_Keys.Clear(); clear_area_list1_Vals.Clear();
         foreach (var item in clear_area_list1) {
             clear_area_list1_Keys.Add(item.Key);
             clear_area_list1_Vals.Add(item.Value);
         }
         clear_area_list2 = DOS.clear_area_list2;
+        clear_area_list2_Keys.Clear(); clear_area_list2_Vals.Clear();
         foreach (var item in clear_area_list2) {
             clear_area_list2_Keys.Add(item.Key);
             clear_area_list2_Vals.Add(item.Value);
         }
         clear_area_list3 = DOS.clear_area_list3;
+        clear_area_list3_Keys.Clear(); clear_area_list3_Vals.Clear();
         foreach (var item in clear_area_list3) {
             clear_area_list3_Keys.Add(item.Key);
             clear_area_list3_Vals.Add(item.Value);
         }
         clear_area_list4 = DOS.clear_area_list4;
+        clear_area_list4_Keys.Clear(); clear_area_list4_Vals.Clear();
         foreach (var item in clear_area_list4) {
             clear_area_list4_Keys.Add(item.Key);
             clear_area_list4_Vals.Add(item.Value);
         }
 
         consortship_list = DOS.consortship_list;
+        consortship_list_Keys.Clear(); consortship_list_Vals.Clear();
         foreach (var item in consortship_list) {
             consortship_list_Keys.Add(item.Key);
             consortship_list_Vals.Add(item.Value);
         }
         enemy_list = DOS.enemy_list;
+        enemy_list_Keys.Clear(); enemy_list_Vals.Clear();
         foreach (var item in enemy_list) {
             enemy_list_Keys.Add(item.Key);
             enemy_list_Vals.Add(item.Value);
         }
 
         subship_list = DOS.subship_list;
+        subship_list_Keys.Clear(); subship_list_Vals.Clear();
         foreach (var item in subship_list) {
             subship_list_Keys.Add(item.Key);
             subship_list_Vals.Add(item.Value);
         }
         main_weapon_list = DOS.main_weapon_list;
+        main_weapon_list_Keys.Clear(); main_weapon_list_Vals.Clear();
         foreach (var item in main_weapon_list) {
             main_weapon_list_Keys.Add(item.Key);
             main_weapon_list_Vals.Add(item.Value);
         }
         sub_weapon_list = DOS.sub_weapon_list;
+        sub_weapon_list_Keys.Clear(); sub_weapon_list_Vals.Clear();
         foreach (var item in sub_weapon_list) {
             sub_weapon_list_Keys.Add(item.Key);
             sub_weapon_list_Vals.Add(item.Value);
         }
         barrage_weapon_list = DOS.barrage_weapon_list;
+        barrage_weapon_list_Keys.Clear(); barrage_weapon_list_Vals.Clear();
         foreach (var item in barrage_weapon_list) {
             barrage_weapon_list_Keys.Add(item.Key);
             barrage_weapon_list_Vals.Add(item.Value);
         }
         generator_list = DOS.generator_list;
+        generator_list_Keys.Clear(); generator_list_Vals.Clear();
         foreach (var item in generator_list) {
             generator_list_Keys.Add(item.Key);
             generator_list_Vals.Add(item.Value);

@@ -246,8 +246,15 @@ public class CloudStatusScript : MonoBehaviour {
 		WWW www = new WWW(url, form);
 		// Resumes after the server responds or after timeoutsec, whichever comes first.
 		yield return StartCoroutine( WaitForRequest(www, timeoutsec) );
-		// The raw response body goes to CDS, which fills the fields that dispData shows.
+		// The raw response body goes to CDS, which fills the fields that dispData shows. A request
+		// that failed or timed out leaves the status as it was.
 		var return_text = www.text as string;
+		bool failed = !www.isDone || !string.IsNullOrEmpty(www.error);
+		www.Dispose();
+		if (failed) {
+			error = 1;
+			yield break;
+		}
 		//ユーザーデータ取得
 		CDS.setServerToCloudData( return_text );
 		userText2.text = NameData.USER_NAME_S + CDS.user_name;

@@ -64,8 +64,8 @@ public static class EarthLevelData {
 		new string[]{"Formation: diagonal row "," arrange the ally ships around the own aircraft, aka, serpentine team "},
 		new string[]{"Difficulty: Mars","Designated release of Martian difficulty."},
 		new string[]{"Festival: Sakura Festival "," Festival to see cherry blossoms at the beginning of April "},
-		new string[]{"Formation: stop "," wait in the place where the fuel is exhausted "},
 		new string[]{"Design: ",""},
+		new string[]{"Formation: stop "," wait in the place where the fuel is exhausted "},
 		new string[]{"Festival: Urashima Festival "," Festival waiting for a traveler from faraway ancientry at the beginning of August. "},
 		new string[]{"Difficulty: Asteroid belt","Designated release of asteroid belt difficulty."},
 		new string[]{"Formation: escort "," deploy a friendly ship in front of your own machine and make a defensive wall "},
@@ -314,6 +314,14 @@ public class EarthCloudScript : MonoBehaviour {
 
 		string return_text = www.text;
 		Debug.Log (return_text);
+		// A request that failed or timed out has no reply to read.
+		bool failed = !www.isDone || !string.IsNullOrEmpty (www.error);
+		www.Dispose ();
+		if (failed) {
+			dispComment(1, 2, false);
+			error = 1;
+			yield break;
+		}
 
 		if (!return_text.StartsWith ("ERROR")) {
 			if(mode == 0){
@@ -379,6 +387,13 @@ public class EarthCloudScript : MonoBehaviour {
 		yield return StartCoroutine(WaitForRequest(www,timeoutsec));
 		
 		string return_text = www.text;
+		bool failed = !www.isDone || !string.IsNullOrEmpty (www.error);
+		www.Dispose ();
+		if (failed) {
+			dispComment(1, 2, false);
+			error = 1;
+			yield break;
+		}
 
 		string[] data_text_end = Regex.Split (return_text, "EOF");
 		if (data_text_end.Length > 1 && data_text_end[1] != null) {

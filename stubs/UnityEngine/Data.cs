@@ -116,8 +116,8 @@ namespace UnityEngine
 		public void AddField(string fieldName, string value) => fields.Add(new KeyValuePair<string, string>(fieldName, value ?? ""));
 	}
 
-	/// <summary>A real HTTP POST, form-encoded; isDone once the reply (or a failure) is in.</summary>
-	public class WWW
+	/// <summary>A real HTTP POST, form-encoded; isDone once the reply (or a failure) is in. Dispose aborts it.</summary>
+	public class WWW : IDisposable
 	{
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
 		static int pending;
@@ -125,7 +125,9 @@ namespace UnityEngine
 		public static int Pending => pending;
 
 		readonly Task task;
+		readonly System.Threading.CancellationTokenSource abort = new System.Threading.CancellationTokenSource();
 		string body = "";
+		string failure;
 
 		public WWW(string url, WWWForm form)
 		{
@@ -137,14 +139,18 @@ namespace UnityEngine
 		{
 			try
 			{
-				HttpResponseMessage r = await client.PostAsync(url, new FormUrlEncodedContent(form.fields)).ConfigureAwait(false);
+				HttpResponseMessage r = await client.PostAsync(url, new FormUrlEncodedContent(form.fields), abort.Token).ConfigureAwait(false);
+				if (!r.IsSuccessStatusCode) failure = (int)r.StatusCode + " " + r.ReasonPhrase;
 				body = await r.Content.ReadAsStringAsync().ConfigureAwait(false);
 			}
-			catch (Exception) { }
+			catch (Exception e) { failure = e.Message; }
 			finally { System.Threading.Interlocked.Decrement(ref pending); }
 		}
 
 		public bool isDone => task.IsCompleted;
 		public string text => isDone ? body : "";
+		/// <summary>null while pending or after a 2xx reply; else the status or the failure.</summary>
+		public string error => isDone ? failure : null;
+		public void Dispose() => abort.Cancel();
 	}
 }

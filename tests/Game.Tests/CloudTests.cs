@@ -153,6 +153,35 @@ public class CloudTests : GameTest, IDisposable
 		Assert.Contains("\"user_id\":-1", PlayerPrefs.GetString("save0"));
 	}
 
+	/// <summary>With nothing listening, registering, updating and the ranking each say the server can't be reached,
+	/// and nothing is stored or shown as done.</summary>
+	[Fact]
+	public void RefusedConnectionSaysSo()
+	{
+		TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+		closed.Start();
+		string refused = "http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port + "/php/";
+		closed.Stop();
+		ToCloud();
+		CommonData.server_name = refused;
+		Click("SendDataButton", Comment(2));
+		Assert.Equal(-1, (int)DOS.user_id);
+
+		CommonData.server_name = server.BaseUrl;
+		DOS.gold = 120;
+		Click("SendDataButton", Comment(3));
+		CommonData.server_name = refused;
+		DOS.gold = 450;
+		Host.Click("NextComment");
+		Click("SendDataButton", Comment(2));
+		Host.Wait(0.5f);
+		Assert.Equal(Comment(2), Host.Text("Comment"));
+		Assert.Equal("120", Row("Tester")[24]);
+
+		Host.Click("NextComment");
+		Click("DispRankButton", Comment(2));
+	}
+
 	[Fact]
 	public void NoAnswerTimesOut()
 	{
