@@ -385,9 +385,8 @@ public class EarthScript : MonoBehaviour
             fireworks_on = 1;
         }
 
-        // Overwrites fireworks_on in every case, including the value set just above. A holiday
-        // result of 0 or more switches to sprite 4, and a negative result turns fireworks off.
-        fireworks_on = FunctionScript.getHoliday(DOS);
+        // A holiday result of 0 or more switches to sprite 4; the debug fireworks set just above stay on.
+        fireworks_on = Mathf.Max(fireworks_on, FunctionScript.getHoliday(DOS));
         if (fireworks_on >= 0)
         {
             bg_image.sprite = BackItemSpriteArray[4];

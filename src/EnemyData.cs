@@ -335,8 +335,9 @@ public static class EnemyData
     /// <summary>
     /// Switches display names to English by overwriting cell 2 of enemy_data in place. The change
     /// is global and lasts for the rest of the process. Every later getEnemyData call returns the
-    /// English name. The original names are not kept anywhere, so there is no way back short of
-    /// restarting. Calling this more than once gives the same result as calling it once.
+    /// English name; an enemy whose English name is empty keeps its own. The original names are
+    /// not kept anywhere, so there is no way back short of restarting. Calling this more than once
+    /// gives the same result as calling it once.
     /// </summary>
     public static void setEngJobClassData()
     {
@@ -347,9 +348,12 @@ public static class EnemyData
         // keep their original names.
         for (int i = 0; i < enemy_data_eng.Length; ++i)
         {
-            // Only cell 1 of the English row, the name, is copied. The English table's own number
-            // cell and its third cell are not applied to enemy_data.
-            enemy_data[i][2] = enemy_data_eng[i][1];
+            // Only cell 1 of the English row, the name, is copied, and only when it is not empty.
+            // The English table's own number cell and its third cell are not applied to enemy_data.
+            if (enemy_data_eng[i][1] != string.Empty)
+            {
+                enemy_data[i][2] = enemy_data_eng[i][1];
+            }
         }
     }
 }

@@ -115,11 +115,11 @@ public class EquipScript : MonoBehaviour {
 						numWText = child2.gameObject.GetComponent<Text>();
 						// Any equip_mode other than 0-2 leaves max_num at 0.
 						if(DOS.equip_mode == 0){
-							max_num = DOS.main_weapon_list.Keys.Count - 1;
+							max_num = DOS.main_weapon_list.Keys.Count - (DOS.main_weapon_list.ContainsKey(-1) ? 1 : 0);
 						}else if(DOS.equip_mode == 1){
-							max_num = DOS.sub_weapon_list.Keys.Count - 1;
+							max_num = DOS.sub_weapon_list.Keys.Count - (DOS.sub_weapon_list.ContainsKey(-1) ? 1 : 0);
 						}else if(DOS.equip_mode == 2){
-							max_num = DOS.barrage_weapon_list.Keys.Count - 1;
+							max_num = DOS.barrage_weapon_list.Keys.Count - (DOS.barrage_weapon_list.ContainsKey(-1) ? 1 : 0);
 						}
 					}
 				}

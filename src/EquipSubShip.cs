@@ -57,9 +57,9 @@ public class EquipSubShip : MonoBehaviour {
 					}
 					if(child2.name == "EquipSubShipNum"){
 						numText = child2.gameObject.GetComponent<Text>();
-						// Read before -1 is inserted, so it equals the number of owned ships and
-						// the last ship shows as "n/n".
-						max_num = DOS.subship_list.Keys.Count - 1;
+						// Counts the owned ships, leaving out -1 where it is already a key, so the
+						// last ship shows as "n/n".
+						max_num = DOS.subship_list.Keys.Count - (DOS.subship_list.ContainsKey(-1) ? 1 : 0);
 					}
 				}
 			}

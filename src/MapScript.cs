@@ -290,6 +290,11 @@ public class MapScript : MonoBehaviour {
 				ymdText.text = NameData.REKI + DOS.game_year + NameData.REKI_Y + DOS.game_month + NameData.REKI_M + DOS.game_date + NameData.REKI_D;
 			}
 		}
+		// Area names hidden on an earlier visit are hidden again.
+		if (!DOS.isMapNameOut) {
+			DOS.isMapNameOut = true;
+			MapNameOut ();
+		}
 		//マップ位置などのデータを保存する
 		DOS.Save ();
 	}

@@ -88,11 +88,11 @@ public class ScrollControllerFactory : MonoBehaviour
 				if(DOS.ship_list.ContainsKey(i)){
 					//更新可能
 					dev_state = 5;
-					int ex_gold = Mathf.CeilToInt(int.Parse(player_data[26])*DOS.dev_ship_list[i] / 4);
+					int ex_gold = Mathf.CeilToInt(int.Parse(player_data[26])*DOS.dev_ship_list[i] / 4f);
 					if(ex_gold > DOS.gold_max || ex_gold < 0){
 						ex_gold = (int)DOS.gold_max;
 					}
-					int ex_resource = Mathf.CeilToInt(((int.Parse(player_data[20])*DOS.dev_ship_list[i])*DOS.dev_ship_list[i])/10);
+					int ex_resource = Mathf.CeilToInt(((int.Parse(player_data[20])*DOS.dev_ship_list[i])*DOS.dev_ship_list[i])/10f);
 					if((int)ex_resource > DOS.resource_max || ex_resource < 0){
 						ex_resource = (int)DOS.resource_max;
 					}

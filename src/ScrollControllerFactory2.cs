@@ -68,9 +68,9 @@ public class ScrollControllerFactory2 : MonoBehaviour
 		// developed at least once.
 		if(has_ship == true)
 		{
-			// Cost scales with the current dev level. For example, a base of 100 at level 3 gives
-			// 300/4, which is 75 in integer math. CeilToInt then has nothing left to round up.
-			int need_gold = Mathf.CeilToInt (int.Parse (player_data [26]) * DOS.dev_ship_list [dev_ship_no] / 4);
+			// Cost scales with the current dev level, rounded up. For example, a base of 100 at level
+			// 3 gives 300/4 = 75, and a base of 10 at level 3 gives 30/4 = 7.5, so 8.
+			int need_gold = Mathf.CeilToInt (int.Parse (player_data [26]) * DOS.dev_ship_list [dev_ship_no] / 4f);
 			// A negative value (from overflow) or a cost above the cap is clamped to the cap, so a
 			// maxed-out player can always pay.
 			if (need_gold > (int)DOS.gold_max || need_gold < 0) {
@@ -78,7 +78,7 @@ public class ScrollControllerFactory2 : MonoBehaviour
 			}
 			// Resource cost grows with the square of the level. For example, a base of 10 at level
 			// 3 gives 10*9/10 = 9.
-			int need_resource = Mathf.CeilToInt (int.Parse (player_data [20]) * DOS.dev_ship_list [dev_ship_no] * DOS.dev_ship_list [dev_ship_no] / 10);
+			int need_resource = Mathf.CeilToInt (int.Parse (player_data [20]) * DOS.dev_ship_list [dev_ship_no] * DOS.dev_ship_list [dev_ship_no] / 10f);
 			if (need_resource > (int)DOS.resource_max || need_resource < 0) {
 				need_resource = (int)DOS.resource_max;
 			}					

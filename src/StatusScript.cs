@@ -402,6 +402,8 @@ public class StatusScript : MonoBehaviour {
 	{
 		
 		// スクリーンショットを保存
+		// The earlier share's file goes first, so the wait below sees only the new capture.
+		File.Delete(imagePath);
 		Application.CaptureScreenshot("image.png");
 
 		// 保存されるまでスピナーを表示

@@ -469,8 +469,8 @@ public static class WeaponData{
 	}
 
 	/// <summary>
-	/// Overwrites column 2 of every data row with the English name at the same position. The
-	/// original names are not kept anywhere, so nothing here can switch back. Calling it again
+	/// Overwrites column 2 of every data row with the English name at the same position, unless
+	/// that name is empty. The original names are not kept anywhere, so nothing here can switch back. Calling it again
 	/// writes the same values, so a repeat call has no further effect.
 	/// </summary>
 	public static void setEngWeaponData(){
@@ -483,16 +483,22 @@ public static class WeaponData{
 			// The write is in place on the shared static rows. Every later lookup sees the English
 			// name, while arrays already returned by the getters were copied and keep the old
 			// name.
-			weapon_data_main[i][2] = weapon_data_main_eng[i][1];
+			if(weapon_data_main_eng[i][1] != string.Empty){
+				weapon_data_main[i][2] = weapon_data_main_eng[i][1];
+			}
 		}
 		for(int i=0;i<weapon_data_sub_eng.Length;i++){
 			// Positions line up only because both sub tables skip number 30 in the same place.
 			// Removing or adding a row in just one of them shifts every later name by one.
-			weapon_data_sub[i][2] = weapon_data_sub_eng[i][1];
+			if(weapon_data_sub_eng[i][1] != string.Empty){
+				weapon_data_sub[i][2] = weapon_data_sub_eng[i][1];
+			}
 		}
 		for(int i=0;i<weapon_data_barrage_eng.Length;i++){
 			// Both barrage tables hold 33 rows in the same order, which this pairing relies on.
-			weapon_data_barrage[i][2] = weapon_data_barrage_eng[i][1];
+			if(weapon_data_barrage_eng[i][1] != string.Empty){
+				weapon_data_barrage[i][2] = weapon_data_barrage_eng[i][1];
+			}
 		}
 	}
 

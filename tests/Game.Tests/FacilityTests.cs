@@ -255,14 +255,14 @@ public class FacilityTests : GameTest
 		Assert.Equal(0, (int)DOS.gold);
 		Assert.Equal(NameData.GOLD_S + 0, Host.Text("goldText"));
 
-		// Ship 1 at dev 5 costs 125 gold and 12 resource to upgrade.
+		// Ship 1 at dev 5 costs 125 gold and 12.5 resource, rounded up to 13, to upgrade.
 		DOS.dev_ship_list[1] = 5;
 		DOS.gold = 125;
 		Press("ShipButton");
 		Assert.Equal(NameData.FACT_B[6], RowText("1", "Button"));
 		PressRow("1", "Button");
 		Assert.Equal(5, DOS.dev_ship_list[1]);
-		DOS.resource = 12;
+		DOS.resource = 13;
 		PressRow("1", "Button");
 		Assert.Equal(6, DOS.dev_ship_list[1]);
 		Assert.Equal(0, (int)DOS.gold);
