@@ -90,6 +90,7 @@ public class EnemyShip : MonoBehaviour
     private int aim_top;
     private int damage_out;
     private int max_damage = 99999;
+    private bool isEnd;
 
     // Use this for initialization
     void Start()
@@ -268,7 +269,8 @@ public class EnemyShip : MonoBehaviour
         }
 
         // Faster ships turn faster. For example, speed 2.5 falls in the third tier and gets 2.8.
-        if (speed <= 1f)
+        // Rare type 1 keeps the slowest turn.
+        if (speed <= 1f || rareType == 1)
         {
             spaceship._rotSpeed = 1.2f;
         }
@@ -719,12 +721,13 @@ public class EnemyShip : MonoBehaviour
                 spaceship.DamageOut(this.transform, exp.transform, exp.power);
             }
 
+            // As with shots, only what the barrier did not absorb carries on to the armor.
             if (barrier > 0)
             {
                 barrier = barrier - exp.power;
-                if (barrier < 0)
+                if (barrier <= 0)
                 {
-                    exp.power = exp.power + barrier;
+                    exp.power = barrier * (-1);
                     barrier = 0;
                 }
             }
@@ -772,6 +775,12 @@ public class EnemyShip : MonoBehaviour
 
     public void playerEnd()
     {
+        // A second hit before the end of the frame finds the ship already destroyed.
+        if (isEnd)
+        {
+            return;
+        }
+        isEnd = true;
         spaceship.Explosion(this.transform, explosion_no);
         item_race = 99;
 

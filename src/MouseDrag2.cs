@@ -81,8 +81,9 @@ public class MouseDrag2 : MonoBehaviour {
 			if (!isLock) {
 				if (Input.GetMouseButton (0)) {
 					// Take the press point on the first held frame, so the drag starts at zero
-					// velocity instead of jumping from an old position.
-					if (mouseOn == false) {
+					// velocity instead of jumping from an old position, even when the last release
+					// came while locked.
+					if (mouseOn == false || Input.GetMouseButtonDown (0)) {
 						prevMousePos = mousePos;
 						this.mouseOn = true;
 					}

@@ -1157,7 +1157,8 @@ public class PlayerShip : MonoBehaviour
                 subShipOut();
             }
         }
-        if (run_ship_r)
+        // Once the retreat has begun it is not started again.
+        if (run_ship_r && !isBack)
         {
             run_ship_time -= Time.deltaTime;
             if (run_ship_time <= 0)
@@ -1415,11 +1416,11 @@ public class PlayerShip : MonoBehaviour
                 if (barrier > 0)
                 {
                     barrier = barrier - FromExplosion.power;
-                    if (barrier < 0)
+                    if (barrier <= 0)
                     {
-                        // barrier is negative here, so adding it leaves the part that got past the
-                        // barrier.
-                        FromExplosion.power = FromExplosion.power + barrier;
+                        // barrier is 0 or negative here, so its negation is the part that got past
+                        // the barrier.
+                        FromExplosion.power = (barrier * -1);
                         barrier = 0;
                     }
                 }
@@ -1486,7 +1487,7 @@ public class PlayerShip : MonoBehaviour
         if (rnd < heat_power)
         {// ヒート能力に成功していれば
             int heatRnd = UnityEngine.Random.Range(0, 100);
-            if (heatRnd > anti_heat)
+            if (heatRnd >= anti_heat)
             {// 無効化できなければ
                 float heat_temp = heat_time_ini - (getSubShipType((int)NameData.SHIP_TYPE_ENUM.SubShipHeatReg) * 2f);
                 if (heat_temp < 1f)
@@ -1514,7 +1515,7 @@ public class PlayerShip : MonoBehaviour
         if (rnd < electro_power)
         {// エレクトロ能力に成功していれば
             int heatRnd = UnityEngine.Random.Range(0, 100);
-            if (heatRnd > anti_electro)
+            if (heatRnd >= anti_electro)
             {// 無効化できなければ
                 float electro_temp = electro_time_ini - (getSubShipType((int)NameData.SHIP_TYPE_ENUM.SubShipElectroReg) * 2f);
                 if (electro_temp < 1f)

@@ -728,10 +728,10 @@ public class PlayerSubShipScript : MonoBehaviour {
 
 			if (barrier > 0){ 
 				barrier = barrier - c_ex.power;
-				// Explosion overflow is added back as a negative barrier, so power drops to the
-				// part the barrier did not absorb. Example: barrier 3, power 5 leaves power 2.
-				if (barrier < 0) {
-					c_ex.power = c_ex.power + barrier;
+				// Power drops to the part the barrier did not absorb. Example: barrier 3, power 5
+				// leaves power 2; power 3 leaves 0.
+				if (barrier <= 0) {
+					c_ex.power = barrier * (-1);
 					barrier  = 0;
 				}
 			}
@@ -806,14 +806,14 @@ public class PlayerSubShipScript : MonoBehaviour {
 
 	}
 	/// <summary>
-	/// Two rolls: heat_power percent to trigger, then resisted when the second roll is at or below
+	/// Two rolls: heat_power percent to trigger, then resisted when the second roll is below
 	/// anti_heat. anti_heat is capped at 99 by setModify, so a roll of 99 still gets through.
 	/// </summary>
 	public void heatAttack(int heat_power){
 		int randam_num = Random.Range (0, 100);
 		if (randam_num < heat_power) {
 			int randam_num_2 = Random.Range (0, 100);
-			if (randam_num_2 > anti_heat) {	
+			if (randam_num_2 >= anti_heat) {	
 				heat_time = heat_time_ini;
 				spaceship.heatDisplay(transform,WeaponData.PlayerShotMode);
 			}
@@ -824,7 +824,7 @@ public class PlayerSubShipScript : MonoBehaviour {
 		int randam_num = Random.Range (0, 100);
 		if (randam_num < electro_power) {
 			int randam_num_2 = Random.Range (0, 100);
-			if (randam_num_2 > anti_electro) {
+			if (randam_num_2 >= anti_electro) {
 				electro_time = electro_time_ini;
 				spaceship.electroDisplay (transform, WeaponData.PlayerShotMode);
 			}

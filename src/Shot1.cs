@@ -86,6 +86,7 @@ public class Shot1 : MonoBehaviour {
 		MainSpriteRenderer.sprite = ShotSpriteArray[int.Parse(weapon_data[1])];
 
 
+		this.weapon_no = weapon_no;
 		shot_mode = mode;
 		from_shot = from_shot_parm;
 
@@ -265,15 +266,14 @@ public class Shot1 : MonoBehaviour {
 
 
 	public void BarrierExplosion(Transform origin){
-		Instantiate(barrierEffect, this.transform.position, this.transform.rotation);
-		// This sets the prefab's component, not the clone's.
-		ExplosionEffect effScript=barrierEffect.GetComponent<ExplosionEffect>();
+		GameObject effect = Instantiate(barrierEffect, this.transform.position, this.transform.rotation) as GameObject;
+		ExplosionEffect effScript=effect.GetComponent<ExplosionEffect>();
 		effScript.SetEffect(weapon_no, shot_mode);
 	}
 	
 	public void ArmorExplosion(Transform origin){
-		Instantiate(armorEffect, this.transform.position, this.transform.rotation);
-		ExplosionEffect effScript=armorEffect.GetComponent<ExplosionEffect>();
+		GameObject effect = Instantiate(armorEffect, this.transform.position, this.transform.rotation) as GameObject;
+		ExplosionEffect effScript=effect.GetComponent<ExplosionEffect>();
 		effScript.SetEffect(weapon_no, shot_mode);
 	}
 
@@ -331,7 +331,7 @@ public class Shot1 : MonoBehaviour {
 		Vector3 value = (targetShip.transform.position - transform.position).normalized;  
 
 		// The sprite faces the target directly, even while the velocity is still turning.
-		transform.rotation = Quaternion.FromToRotation(transform.right, value);
+		transform.rotation = Quaternion.FromToRotation(Vector3.right, value);
 	}
 	
 	float Direction {

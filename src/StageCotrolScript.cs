@@ -1011,7 +1011,7 @@ public class StageCotrolScript : MonoBehaviour {
 					// 最大値を超えたら最大値に戻す
 					if (int.Parse (JobClassData.getJobData ((int)DOS.job_id) [4]) < DOS.status_list [(int)DOS.job_id]) {
 						DOS.status_list [(int)DOS.job_id] = int.Parse (JobClassData.getJobData ((int)DOS.job_id) [4]);
-						DOS.status_list [0]++;
+						DOS.status_list [0] = (DOS.status_list.ContainsKey(0) ? DOS.status_list [0] : 0) + 1;
 					}
 				} else {
 					DOS.status_list [(int)DOS.job_id] = 1;

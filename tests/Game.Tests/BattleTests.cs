@@ -290,6 +290,18 @@ public class BattleTests : GameTest
 		Input.SetPointer(new Vector3(700, 360, 0), false);
 		Host.Wait(Host.Frame);
 		Assert.True(cam.transform.position.x > at.x);
+		// Locked during a drag and released while locked: the next drag starts from its own press point.
+		Input.SetPointer(new Vector3(700, 360, 0), true);
+		Host.Wait(Host.Frame * 2);
+		Host.Click("LButton");
+		Input.SetPointer(new Vector3(700, 360, 0), false);
+		Host.Wait(Host.Frame * 2);
+		Host.Click("LButton");
+		Input.SetPointer(new Vector3(100, 360, 0), true);
+		Host.Wait(Host.Frame);
+		Assert.Equal(Vector2.zero, cam.GetComponent<Rigidbody2D>().velocity);
+		Input.SetPointer(new Vector3(100, 360, 0), false);
+		Host.Wait(Host.Frame);
 
 		Host.Click("SpeedButton");
 		Assert.Equal(1.2f, (float)DOS.game_speed);
@@ -370,11 +382,89 @@ public class BattleTests : GameTest
 		Host.Wait(Host.Frame);
 		Assert.Equal(0, ship.barrier);
 		Assert.Equal(armor - (hit - 11), ship.armor);
+		// The barrier and armor sparks of an enemy's hit face the other way.
+		Assert.Equal(2, Object.FindObjectsOfType<ExplosionEffect>().Count(e => e.transform.localScale.x == -1));
 		gun.MainShot(ship.transform, 6, WeaponData.EnemyShotMode, WeaponData.FromEnemy, 0, 0, 0, 0, 0);
 		Host.Wait(Host.Frame);
 		Assert.Equal(armor - (hit - 11) - hit, ship.armor);
 		Host.Wait(Host.Frame);
 		Assert.Equal(ship.armor + "/" + ship.max_armor, Host.Text("TextArmorNum"));
+	}
+
+	static int Get(object o, string field) => (int)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+	static void Set(object o, string field, int value) => o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
+
+	/// <summary>A burst of the given side's shots at a ship, as a dying shot leaves it.</summary>
+	static void Burst(SpaceShip side, Component at, int power) =>
+		((GameObject)Object.Instantiate(side.mainShot.GetComponent<Shot1>().explosion, at.transform.position, Quaternion.identity)).GetComponent<Explosion>().setSpriteTime(3, 1, power);
+
+	/// <summary>A burst takes the barrier first and only what is left from the armor, on the ship, its partner and an enemy;
+	/// one that the barrier just holds leaves the armor alone. An enemy that two bursts finish at once is counted once.</summary>
+	[Fact]
+	public void BurstsSpendTheBarrierThenOnlyTheRestAndAKillCountsOnce()
+	{
+		ToBattle(0, d => { d.ship_no = 16; d.generator_no = 4; });
+		PlayerShip ship = Ship;
+		EnemyShip enemy = null;
+		Assert.True(WaitFor(() => (enemy = Object.FindObjectOfType<EnemyShip>()) != null, 10));
+		SpaceShip enemySide = enemy.GetComponent<SpaceShip>(), playerSide = ship.GetComponent<SpaceShip>();
+		PlayerSubShipScript partner = Object.FindObjectOfType<PlayerSubShipScript>();
+		foreach ((Component target, SpaceShip from, int power) in new (Component, SpaceShip, int)[] {
+			(ship, enemySide, 4 + Get(ship, "anti_damage")), (partner, enemySide, 4), (enemy, playerSide, 4) })
+		{
+			Set(target, "barrier", 3);
+			Set(target, "armor", 10);
+			Burst(from, target, power);
+			Host.Wait(Host.Frame);
+			Assert.Equal(9, Get(target, "armor"));
+			Set(target, "barrier", 4);
+			Burst(from, target, power);
+			Host.Wait(Host.Frame);
+			Assert.Equal(9, Get(target, "armor"));
+		}
+
+		Assert.True(WaitFor(() => (enemy = Object.FindObjectOfType<EnemyShip>()) != null, 10));
+		int kills = DOS.enemy_defeat;
+		Set(enemy, "barrier", 0);
+		Set(enemy, "armor", 1);
+		Burst(playerSide, enemy, 4);
+		Burst(playerSide, enemy, 4);
+		Host.Wait(Host.Frame);
+		Assert.Equal(kills + 1, (int)DOS.enemy_defeat);
+	}
+
+	/// <summary>A partner's heat and electro resistance, raised by status 16 to its cap of 99, still lets one roll in a
+	/// hundred through.</summary>
+	[Fact]
+	public void ResistanceAtItsCapStillLetsOneRollInAHundredThrough()
+	{
+		ToBattle(0, d => d.status_list[16] = 99);
+		PlayerSubShipScript partner = Object.FindObjectOfType<PlayerSubShipScript>();
+		for (int i = 0; i < 1000 && partner.heat_time <= 0; i++) partner.heatAttack(100);
+		for (int i = 0; i < 1000 && partner.electro_time <= 0; i++) partner.electroAttack(100);
+		Assert.True(partner.heat_time > 0);
+		Assert.True(partner.electro_time > 0);
+	}
+
+	static float Heading(Vector3 v) => Mathf.Atan2(v.y, v.x) * Mathf.Rad2Deg;
+
+	/// <summary>A homing shot turns its sprite to face its target, frame after frame.</summary>
+	[Fact]
+	public void HomingShotsFaceTheirTarget()
+	{
+		ToBattle(0, Veteran);
+		Host.Click("AButton");
+		Host.Click("SButton");
+		FieldInfo targetOf = typeof(Shot1).GetField("targetShip", BindingFlags.Instance | BindingFlags.NonPublic);
+		Shot1 shot = null;
+		Assert.True(WaitFor(() => (shot = Object.FindObjectsOfType<Shot1>().FirstOrDefault(s => s.homing > 0 && targetOf.GetValue(s) as SpaceShip != null)) != null, 10));
+		SpaceShip target = (SpaceShip)targetOf.GetValue(shot);
+		for (int i = 0; i < 3; i++)
+		{
+			target.transform.position = shot.transform.position + new Vector3(2, 2, 0);
+			Host.Wait(Host.Frame);
+			Assert.InRange(Mathf.DeltaAngle(Heading(shot.transform.right), Heading(target.transform.position - shot.transform.position)), -15f, 15f);
+		}
 	}
 
 	/// <summary>A level needs 10·(1+L²) experience: 25 points take level 0 to 2, each level a status point for the job
