@@ -104,7 +104,10 @@ public static class EarthLevelData {
 	public static void setEngEarthLevelData(){
 		for (int i = 0; i < earth_level_data_eng.Length; i++) {
 			earth_level_data [i] [2] = earth_level_data_eng [i] [0];
-			earth_level_data [i] [3] = earth_level_data_eng [i] [1];
+			// An empty English description keeps the original one.
+			if (earth_level_data_eng [i] [1] != string.Empty) {
+				earth_level_data [i] [3] = earth_level_data_eng [i] [1];
+			}
 		}
 	}
 }

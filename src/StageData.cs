@@ -570,10 +570,12 @@ public static class StageData
 		}
 		for (int i = 0; i < area_data_eng.Length; i++) {
 			area_data[i][1] = area_data_eng[i][1]; 
-			area_data[i][3] = area_data_eng[i][2]; 
+			// An empty English fleet name, like area 14's, keeps the Chinese one.
+			if (area_data_eng[i][2] != string.Empty) {
+				area_data[i][3] = area_data_eng[i][2]; 
+			}
 			// Without this check, a three-entry English row would throw on index 3. Such a row,
-			// like area 14's, still overwrites columns 1 and 3 but keeps its Chinese text in
-			// column 4.
+			// like area 14's, still overwrites column 1 but keeps its Chinese text in column 4.
 			if (area_data_eng[i].Length > 3) {
 				area_data[i][4] = area_data_eng[i][3]; 
 			}
