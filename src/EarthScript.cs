@@ -385,7 +385,8 @@ public class EarthScript : MonoBehaviour
             fireworks_on = 1;
         }
 
-        // A holiday result of 0 or more switches to sprite 4; the debug fireworks set just above stay on.
+        // A holiday result of 0 or more switches to sprite 4; the debug fireworks set just above
+        // stay on.
         fireworks_on = Mathf.Max(fireworks_on, FunctionScript.getHoliday(DOS));
         if (fireworks_on >= 0)
         {

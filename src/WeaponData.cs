@@ -470,8 +470,8 @@ public static class WeaponData{
 
 	/// <summary>
 	/// Overwrites column 2 of every data row with the English name at the same position, unless
-	/// that name is empty. The original names are not kept anywhere, so nothing here can switch back. Calling it again
-	/// writes the same values, so a repeat call has no further effect.
+	/// that name is empty. The original names are not kept anywhere, so nothing here can switch
+	/// back. Calling it again writes the same values, so a repeat call has no further effect.
 	/// </summary>
 	public static void setEngWeaponData(){
 		

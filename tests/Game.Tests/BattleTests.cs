@@ -37,9 +37,11 @@ public class BattleTests : GameTest
 	/// <summary>The player has flown this stage up to the given distance (just short of its boss).</summary>
 	static void Flown(int distance)
 	{
-		foreach (string f in new[] { "distance", "distance_temp" })
-			typeof(StageCotrolScript).GetField(f, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Stage, distance);
+		foreach (string f in new[] { "distance", "distance_temp" }) Set(Stage, f, distance);
 	}
+
+	static int Get(object o, string field) => (int)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+	static void Set(object o, string field, int value) => o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
 
 	/// <summary>Runs frames until cond holds, at most seconds of game time.</summary>
 	static bool WaitFor(Func<bool> cond, float seconds)
@@ -390,9 +392,6 @@ public class BattleTests : GameTest
 		Host.Wait(Host.Frame);
 		Assert.Equal(ship.armor + "/" + ship.max_armor, Host.Text("TextArmorNum"));
 	}
-
-	static int Get(object o, string field) => (int)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-	static void Set(object o, string field, int value) => o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
 
 	/// <summary>A burst of the given side's shots at a ship, as a dying shot leaves it.</summary>
 	static void Burst(SpaceShip side, Component at, int power) =>
