@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-/// <summary>The battle (issue 8): from a briefing, as a player would; then StageClear, GameOver and the ending.</summary>
+/// <summary>The battle: from a briefing, as a player would; then StageClear, GameOver and the ending.</summary>
 public class BattleTests : GameTest
 {
 	static StageCotrolScript Stage => Object.FindObjectOfType<StageCotrolScript>();

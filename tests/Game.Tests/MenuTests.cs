@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The title, prologue, Earth hub, settings, help and status screens (issue 5), run from the Title as a player would.</summary>
+/// <summary>The title, prologue, Earth hub, settings, help and status screens, run from the Title as a player would.</summary>
 public class MenuTests : GameTest
 {
 	static string Comment => Host.Text("Comment");

@@ -1,6 +1,6 @@
 using Xunit;
 
-/// <summary>The two save slots (issue 3), through the game's own Start0/Start1 and Save, across restarts of the program.</summary>
+/// <summary>The two save slots, through the game's own Start0/Start1 and Save, across restarts of the program.</summary>
 public class SaveTests : GameTest
 {
 	/// <summary>Names a new commander in the Prologue and goes on to Earth, which saves.</summary>
