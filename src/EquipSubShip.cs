@@ -182,7 +182,7 @@ public class EquipSubShip : MonoBehaviour {
 	
 	public void initItems(){
 		//setText
-		titleText.text = NameData.EQUIP_SUBSHIP_NAME[0];;
+		titleText.text = NameData.EQUIP_SUBSHIP_NAME[0];
 		nameText.text = NameData.EQUIP_SUBSHIP_NAME[1];
 		typeText.text = NameData.EQUIP_SUBSHIP_NAME[2];
 		fuelText.text = NameData.EQUIP_SUBSHIP_NAME[3];

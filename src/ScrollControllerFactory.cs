@@ -93,7 +93,7 @@ public class ScrollControllerFactory : MonoBehaviour
 						ex_gold = (int)DOS.gold_max;
 					}
 					int ex_resource = Mathf.CeilToInt(((int.Parse(player_data[20])*DOS.dev_ship_list[i])*DOS.dev_ship_list[i])/10f);
-					if((int)ex_resource > DOS.resource_max || ex_resource < 0){
+					if(ex_resource > DOS.resource_max || ex_resource < 0){
 						ex_resource = (int)DOS.resource_max;
 					}
 					item_text4 = NameData.NAME_EGOLD + ex_gold;
@@ -299,7 +299,7 @@ public class ScrollControllerFactory : MonoBehaviour
 					item_text2 = string.Empty;
 					item_text3 = NameData.FACT_DEV_GENE[1] + GeneratorData.getGeneratorData(dev_weapon_no)[1]
 						+ NameData.FACT_DEV_GENE[2] + dev_weapon_num + NameData.FACT_DEV_GENE[5] + cnt + NameData.FACT_DEV_GENE[6];
-					item_text4 = string.Empty;;
+					item_text4 = string.Empty;
 					item_text5 = NameData.FACT_DEV_GENE[3] + dev_weapon_need;
 
 					string item_key = gene_data[0];

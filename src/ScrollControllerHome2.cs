@@ -82,7 +82,7 @@ public class ScrollControllerHome2 : MonoBehaviour
 			{
 				if(need_resource <= (int)DOS.resource)
 				{
-					DOS.resource = (int)DOS.resource - (int)need_resource;
+					DOS.resource = (int)DOS.resource - need_resource;
 					DOS.chip_list_max[chip_no] = DOS.chip_list_max[chip_no] + 1;
 				}
 				else
