@@ -4,7 +4,7 @@ using System.Collections.Generic;
 /// Static lookup for enemy stats, held as two public, mutable tables. enemy_data has 20 string
 /// cells per row, with the enemy number in cell 0 and the display name in cell 2. enemy_data_eng
 /// holds English names in cell 1. In the rows shown, both tables have 139 rows, numbered 0 to 138,
-/// and each row's number equals its index. Both getEnemyData and setEngJobClassData depend on that
+/// and each row's number equals its index. Both getEnemyData and setEngEnemyData depend on that
 /// layout. Every cell is a string, so numeric fields must be parsed by the caller. A few cells
 /// carry a trailing space, such as "13 " in row 65. int.Parse and float.Parse with default styles
 /// accept that space.
@@ -322,7 +322,7 @@ public static class EnemyData
             {
                 // The row is copied into a fresh array, so a caller writing into the result does
                 // not change enemy_data. Strings are immutable, so sharing the element references
-                // is harmless. A later setEngJobClassData call does not reach arrays already
+                // is harmless. A later setEngEnemyData call does not reach arrays already
                 // returned: they keep the name that was current when they were copied.
                 enemy_data[i].CopyTo(enemy_info, 0);
                 // Stops at the first match. If two rows ever had the same number, the earlier one
@@ -339,7 +339,7 @@ public static class EnemyData
     /// not kept anywhere, so there is no way back short of restarting. Calling this more than once
     /// gives the same result as calling it once.
     /// </summary>
-    public static void setEngJobClassData()
+    public static void setEngEnemyData()
     {
         // Pairs the two tables by row index, not by their number cells. Row i of enemy_data_eng
         // must therefore describe the same enemy as row i of enemy_data. The loop is bounded by

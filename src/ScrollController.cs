@@ -417,8 +417,8 @@ public class ScrollController : MonoBehaviour {
             }
             // Every ship, found or not, gets the size from its own type field even while it shows
             // the placeholder sprite.
-            float weight_1 = 70;
             float hight_1 = 70;
+            float width_1 = 70;
 
 
             //巨大機体の場合サイズを倍に設定
@@ -426,13 +426,12 @@ public class ScrollController : MonoBehaviour {
             // This list of ids has 256 where the enemy list has 576, so the two lists do not size
             // the same ids the same way.
             if (type_no_1 == 16 || type_no_1 == 32 || type_no_1 == 64 || type_no_1 == 128 || type_no_1 == 256 || type_no_1 == 960) {
-                // dispItem takes height before width, and here weight_1 is passed in the height
-                // slot, so these ships are drawn 100 wide and 50 high, as in the enemy list.
-                weight_1 = 50;
-                hight_1 = 100;
+                // These ships are drawn 100 wide and 50 high, as in the enemy list.
+                hight_1 = 50;
+                width_1 = 100;
             }
 
-            dispItem(item_image_1, weight_1, hight_1, item_text_1, item_text_2, item_text_3,
+            dispItem(item_image_1, hight_1, width_1, item_text_1, item_text_2, item_text_3,
                         item_text_4, item_text_5, item_text_6, item_text_7, item_text_8);
         }
     }

@@ -154,9 +154,9 @@ public class ScrollControllerFactory2 : MonoBehaviour
 				Text MenuText = Mode.GetComponent<Text>();
 				// The key has the form "type,no", split on NameData.CONMA[0]. For example, "1,4"
 				// means sub weapon 4.
-				string[] gene_no = MenuText.text.Split(NameData.CONMA[0]);
-				weapon_type = int.Parse(gene_no[0]); 
-				weapon_no = int.Parse(gene_no[1]); 
+				string[] weapon_key = MenuText.text.Split(NameData.CONMA[0]);
+				weapon_type = int.Parse(weapon_key[0]); 
+				weapon_no = int.Parse(weapon_key[1]); 
 				CreateWeapon(weapon_type, weapon_no);
 			}
 		}

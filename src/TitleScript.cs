@@ -52,7 +52,7 @@ public class TitleScript : MonoBehaviour {
 			GeneratorData.setEngGeneratorData();
 			StageData.setEngStageData();
 			WeaponData.setEngWeaponData();
-			EnemyData.setEngJobClassData();
+			EnemyData.setEngEnemyData();
 		
 		}
 
