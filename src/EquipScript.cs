@@ -39,9 +39,9 @@ public class EquipScript : MonoBehaviour {
 	/// </summary>
 	private int num;
 	/// <summary>
-	/// Highest position, read as key count minus one before -1 is added. So once -1 is inserted the
-	/// real weapons run 1..max_num, and the counter shows e.g. "3/3" for the last of three owned
-	/// weapons.
+	/// Number of owned weapons: the key count, leaving out -1 where it is already a key. With -1 at
+	/// position 0 the real weapons run 1..max_num, and the counter shows e.g. "3/3" for the last of
+	/// three owned weapons.
 	/// </summary>
 	private int max_num;
 	

@@ -6,7 +6,7 @@ public class FunctionScript  {
 	public static int getJobLevel(int job_exp){
 		int jobLevel = 0;
 		// Finds the first level whose threshold is at least job_exp. Example: exp 5 gives 0, exp 6
-		// gives 1, since level 1 also needs 5, and exp 21 gives 3 because level 2 needs 20. Zero
+		// gives 2, since level 1 also needs 5, and exp 21 gives 3 because level 2 needs 20. Zero
 		// or negative exp gives 0.
 		for (; job_exp > getJobLevelEXP(jobLevel); jobLevel ++) {
 		}
