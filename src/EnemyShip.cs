@@ -629,7 +629,7 @@ public class EnemyShip : MonoBehaviour
         {
             // Protected ships take a fixed damage of protecter from every shot, whatever its
             // power, except weapon type 29. With protecter 1, each ordinary hit removes 1 point.
-            if (protecter >= 0 && shot1.weapon_type != 29)
+            if (protecter >= 0 && shot1.weapon_type != (int)NameData.WEAPON_RACE_ENUM.Obstacle)
             {
                 shot1.power = protecter;
             }
@@ -811,7 +811,7 @@ public class EnemyShip : MonoBehaviour
         int p = UnityEngine.Random.Range(0, 99);
         if (p <= itemPercents[0])
         {
-            item_race = 6;
+            item_race = (int)NameData.ITEM_RACE_ENUM.Ship;
             item_no = ship_type;
             if (item_race != 99 && item_no >= 0)
             {
@@ -821,7 +821,7 @@ public class EnemyShip : MonoBehaviour
         p = UnityEngine.Random.Range(0, 99);
         if (p <= itemPercents[1])
         {
-            item_race = 0;
+            item_race = (int)NameData.ITEM_RACE_ENUM.MainWeapon;
             item_no = main_weapon_no;
             if (item_race != 99 && item_no >= 0)
             {
@@ -831,7 +831,7 @@ public class EnemyShip : MonoBehaviour
         p = UnityEngine.Random.Range(0, 99);
         if (p <= itemPercents[2])
         {
-            item_race = 1;
+            item_race = (int)NameData.ITEM_RACE_ENUM.SubWeapon;
             item_no = sub_weapon_no;
             if (item_race != 99 && item_no >= 0)
             {
@@ -841,7 +841,7 @@ public class EnemyShip : MonoBehaviour
         p = UnityEngine.Random.Range(0, 99);
         if (p <= itemPercents[3])
         {
-            item_race = 2;
+            item_race = (int)NameData.ITEM_RACE_ENUM.BarrageWeapon;
             item_no = barrage_weapon_no;
             if (item_race != 99 && item_no >= 0)
             {
@@ -852,7 +852,7 @@ public class EnemyShip : MonoBehaviour
         p = UnityEngine.Random.Range(0, 99);
         if (p <= itemPercents[4])
         {
-            item_race = 3;
+            item_race = (int)NameData.ITEM_RACE_ENUM.Generator;
             item_no = generator_no;
             if (item_race != 99 && item_no >= 0)
             {
@@ -862,7 +862,7 @@ public class EnemyShip : MonoBehaviour
         p = UnityEngine.Random.Range(0, 99);
         if (p <= itemPercents[5])
         {
-            item_race = 4;
+            item_race = (int)NameData.ITEM_RACE_ENUM.Gold;
             item_no = gold;
             // Bosses drop double gold.
             if (isBoss)
@@ -879,7 +879,7 @@ public class EnemyShip : MonoBehaviour
         // Only ships that carry people can drop them.
         if (p <= itemPercents[6] && people > 0)
         {
-            item_race = 5;
+            item_race = (int)NameData.ITEM_RACE_ENUM.Humas;
             // The upper bound is exclusive. For example, people 5 gives 1 to 4.
             item_no = UnityEngine.Random.Range(1, people);
             if (item_race != 99 && item_no >= 0)
@@ -890,7 +890,7 @@ public class EnemyShip : MonoBehaviour
         p = UnityEngine.Random.Range(0, 99);
         if (p <= itemPercents[7])
         {
-            item_race = 7;
+            item_race = (int)NameData.ITEM_RACE_ENUM.Blood;
             // The result is 1 to 29.
             item_no = UnityEngine.Random.Range(1, 30);
             if (item_race != 99 && item_no >= 0)
@@ -901,7 +901,7 @@ public class EnemyShip : MonoBehaviour
         p = UnityEngine.Random.Range(0, 99);
         if (p <= itemPercents[8])
         {
-            item_race = 8;
+            item_race = (int)NameData.ITEM_RACE_ENUM.HP;
             item_no = 1;
             if (item_race != 99 && item_no >= 0)
             {
@@ -911,7 +911,7 @@ public class EnemyShip : MonoBehaviour
         p = UnityEngine.Random.Range(0, 99);
         if (p <= itemPercents[9])
         {
-            item_race = 9;
+            item_race = (int)NameData.ITEM_RACE_ENUM.Parts;
             item_no = UnityEngine.Random.Range(1, 30);
             if (item_race != 99 && item_no >= 0)
             {
@@ -921,7 +921,7 @@ public class EnemyShip : MonoBehaviour
         p = UnityEngine.Random.Range(0, 99);
         if (p <= itemPercents[10])
         {
-            item_race = 10;
+            item_race = (int)NameData.ITEM_RACE_ENUM.Ammo;
             item_no = UnityEngine.Random.Range(1, 30);
             if (item_race != 99 && item_no >= 0)
             {
@@ -946,7 +946,7 @@ public class EnemyShip : MonoBehaviour
             // Range(0, 100) gives 0 to 99, and p2 <= 5 passes on 6 of 100 rolls.
             if (p2 <= p1)
             {
-                item_race = 6;
+                item_race = (int)NameData.ITEM_RACE_ENUM.Ship;
                 item_no = ship_type;
                 spaceship.ItemOut(this.transform, item_race, item_no);
             }
@@ -967,7 +967,7 @@ public class EnemyShip : MonoBehaviour
                     float p3 = UnityEngine.Random.Range(0f, 100f);
                     if (p3 <= drop_item)
                     {
-                        item_race = 6;
+                        item_race = (int)NameData.ITEM_RACE_ENUM.Ship;
                         item_no = ship_type;
                         spaceship.ItemOut(this.transform, item_race, item_no);
                     }

@@ -861,7 +861,7 @@ public static class NameData {
 
 	/// <summary>
 	/// Item kinds, each the index of its name in ITEM_RACE and of its sprite in
-	/// ItemBoxScript.ItemSpriteArray. EnemyShip.playerEnd drops the same numbers as literals.
+	/// ItemBoxScript.ItemSpriteArray.
 	/// </summary>
 	public enum ITEM_RACE_ENUM {
 		MainWeapon = 0,
@@ -973,8 +973,7 @@ public static class NameData {
 	}
 
 	/// <summary>
-	/// Sound effect numbers for SoundManagerScript.PlaySE. 12 is also the number
-	/// PlayerSubShipScript plays when an own ship is lost.
+	/// Sound effect numbers for SoundManagerScript.PlaySE.
 	/// </summary>
 	public enum SOUND_SE_ENUM {
 		Player_Damaged = 12

@@ -954,7 +954,7 @@ public class PlayerShip : MonoBehaviour
         while (true)
         {
             yield return new WaitForSeconds(rege_time_ini);
-            outItem(7, rege_point);
+            outItem((int)NameData.ITEM_RACE_ENUM.Blood, rege_point);
         }
     }
     private IEnumerator outRegeAmmoItem()

@@ -469,14 +469,14 @@ public class PlayerSubShipScript : MonoBehaviour {
 			yield return new WaitForSeconds(rege_time_ini);
 			// Each drop also resets anti_electro to the table value, dropping any status 16 bonus.
 			anti_electro = int.Parse (player_data [25]);
-			outItem (7, rege_point);
+			outItem ((int)NameData.ITEM_RACE_ENUM.Blood, rege_point);
 		}
 	}
 	IEnumerator outRegeAmmoItem() {
 		while (true) {
 			yield return new WaitForSeconds(rege_ammo_time_ini);
 			// With the int overload the max is excluded, so the item is 9 or 10.
-			int item_no = Random.Range(9, 11);
+			int item_no = Random.Range((int)NameData.ITEM_RACE_ENUM.Parts, ((int)NameData.ITEM_RACE_ENUM.Ammo + 1));
 			outItem (item_no, rege_ammo_point);
 		}
 	}
@@ -641,7 +641,7 @@ public class PlayerSubShipScript : MonoBehaviour {
 		Transform tp = c.transform;
 		Shot1 c_shot = tp.GetComponent <Shot1> ();
 		if (c_shot != null) {
-			if (c_shot.weapon_type == 29) {
+			if (c_shot.weapon_type == (int)NameData.WEAPON_RACE_ENUM.Obstacle) {
 			} else {
 				// Weapon type 29 skips the anti_damage reduction; every other shot is reduced
 				// before the clamp below.
@@ -800,7 +800,7 @@ public class PlayerSubShipScript : MonoBehaviour {
 				}
 				controlscript.coship_num--;
 			}
-			SoundManagerScript.Instance.PlaySE (12);
+			SoundManagerScript.Instance.PlaySE ((int)NameData.SOUND_SE_ENUM.Player_Damaged);
 			Destroy (this.gameObject);
 		}
 

@@ -120,7 +120,7 @@ public class Shot1 : MonoBehaviour {
 		weapon_type = int.Parse(weapon_data[14]);
 		
 		// Type 29 drops power_plus and uses the bare table power.
-		if (weapon_type == 29) {
+		if (weapon_type == (int)NameData.WEAPON_RACE_ENUM.Obstacle) {
 			//爆弾型=>威力変更
 			power = int.Parse (weapon_data [6]);
 		}
