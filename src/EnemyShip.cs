@@ -242,7 +242,7 @@ public class EnemyShip : MonoBehaviour
         boxCollider2D.size = new Vector3(size_x, size_y, 0);
         spaceship = this.GetComponent<SpaceShip>();
         // Ships start flying left at their table speed.
-        spaceship.Move(((Vector2)transform.right) * -1.0f, speed);
+        spaceship.Move(transform.right * -1.0f, speed);
         rareType = Int32.Parse(enemy_data[6]);
         protecter = -1;
 

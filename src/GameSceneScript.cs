@@ -63,7 +63,7 @@ public class GameSceneScript : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		DOS=FindObjectOfType<DataObjectScript>() as DataObjectScript;
+		DOS=FindObjectOfType<DataObjectScript>();
 
 		// Range(int,int) excludes the upper bound, so the random track id is 7 to 15; a positive
 		// battle_sound_id from DOS overrides the random pick.
@@ -75,19 +75,19 @@ public class GameSceneScript : MonoBehaviour {
 		// the first frame.
 		Time.timeScale=DOS.game_speed;
 		
-		playerShip=FindObjectOfType<PlayerShip>() as PlayerShip;
-		mousedrag=FindObjectOfType<MouseDrag2>() as MouseDrag2;
+		playerShip=FindObjectOfType<PlayerShip>();
+		mousedrag=FindObjectOfType<MouseDrag2>();
 
-		canvas=FindObjectOfType<Canvas>() as Canvas;
+		canvas=FindObjectOfType<Canvas>();
 		// Only direct children of the canvas are matched, so a control nested one level deeper is
 		// never found and its field stays null, which later calls would hit.
 		foreach(Transform child in canvas.transform) {
 			if(child.name=="TextBarrier") {
-				TextBarrier=child.transform.gameObject.GetComponent<Text>() as Text;
+				TextBarrier=child.transform.gameObject.GetComponent<Text>();
 				TextBarrier.text=NameData.GAMESCENE_TITLE[4];
 			}			
 			if(child.name=="TextArmor") {
-				TextArmor=child.transform.gameObject.GetComponent<Text>() as Text;
+				TextArmor=child.transform.gameObject.GetComponent<Text>();
 				TextArmor.text=NameData.GAMESCENE_TITLE[5];
 			}
 
@@ -99,37 +99,37 @@ public class GameSceneScript : MonoBehaviour {
 			}
 
 			if(child.name=="MButton") {
-				mainButtonObj=child.gameObject.GetComponent<Button>() as Button;
+				mainButtonObj=child.gameObject.GetComponent<Button>();
 				BtnStateColorChange(mainButtonObj,false);
 				// The label must be the button's first child; GetChild(0) throws if the button has
 				// no children.
-				mainButtonT=child.transform.GetChild(0).transform.gameObject.GetComponent<Text>() as Text;
+				mainButtonT=child.transform.GetChild(0).transform.gameObject.GetComponent<Text>();
 				mainButtonT.text=NameData.GAMESCENE_TITLE[0];
 			}
 			if(child.name=="SButton") {
-				subButtonObj=child.gameObject.GetComponent<Button>() as Button;
+				subButtonObj=child.gameObject.GetComponent<Button>();
 				BtnStateColorChange(subButtonObj,false);
-				subButtonT=child.transform.GetChild(0).transform.gameObject.GetComponent<Text>() as Text;
+				subButtonT=child.transform.GetChild(0).transform.gameObject.GetComponent<Text>();
 				subButtonT.text=NameData.GAMESCENE_TITLE[1];
 			}
 			if(child.name=="BButton") {
-				barrageButtonObj=child.gameObject.GetComponent<Button>() as Button;
+				barrageButtonObj=child.gameObject.GetComponent<Button>();
 				BtnStateColorChange(barrageButtonObj,false);
-				barrageButtonT=child.transform.GetChild(0).transform.gameObject.GetComponent<Text>() as Text;
+				barrageButtonT=child.transform.GetChild(0).transform.gameObject.GetComponent<Text>();
 				barrageButtonT.text=NameData.GAMESCENE_TITLE[2];
 			}		
 			if(child.name=="HButton") {
-				subshipButtonObj=child.gameObject.GetComponent<Button>() as Button;
+				subshipButtonObj=child.gameObject.GetComponent<Button>();
 				BtnStateColorChange(subshipButtonObj,false);
-				subshipButtonT=child.transform.GetChild(0).transform.gameObject.GetComponent<Text>() as Text;
+				subshipButtonT=child.transform.GetChild(0).transform.gameObject.GetComponent<Text>();
 				subshipButtonT.text=NameData.GAMESCENE_TITLE[3];
 			}
 			if(child.name=="AButton") {
-				autoButtonObj=child.gameObject.GetComponent<Button>() as Button;
+				autoButtonObj=child.gameObject.GetComponent<Button>();
 				BtnStateColorChange(autoButtonObj,true);
 				foreach(Transform child2 in child) {
 					if(child2.name=="Text") {
-						autoButtonText=child2.transform.gameObject.GetComponent<Text>() as Text;
+						autoButtonText=child2.transform.gameObject.GetComponent<Text>();
 						// target_obj indexes AUTO_ARRAY directly, so it must stay within that
 						// array; any value other than 0 also switches the ship into auto mode
 						// here.
@@ -141,11 +141,11 @@ public class GameSceneScript : MonoBehaviour {
 
 			}
 			if(child.name=="SpeedButton") {
-				speedButtonObj=child.gameObject.GetComponent<Button>() as Button;
+				speedButtonObj=child.gameObject.GetComponent<Button>();
 				BtnStateColorChange(speedButtonObj,true);
 				foreach(Transform child2 in child) {
 					if(child2.name=="Text") {
-						speedButtonText=child2.transform.gameObject.GetComponent<Text>() as Text;
+						speedButtonText=child2.transform.gameObject.GetComponent<Text>();
 						// Exact float equality against the three speeds; any other stored speed
 						// leaves the label at its scene default.
 						if(DOS.game_speed==1f) {
@@ -168,18 +168,18 @@ public class GameSceneScript : MonoBehaviour {
 				}
 			}
 			if(child.name=="AButtonT") {
-				autoLabelText=child.transform.gameObject.GetComponent<Text>() as Text;
+				autoLabelText=child.transform.gameObject.GetComponent<Text>();
 				// autoTextUpdate reads DOS and playerShip, which are both already set above;
 				// isAutoMode may still be changed later in this loop if "AButton" comes after this
 				// child.
 				autoTextUpdate();
 			}
 			if(child.name=="LButton") {
-				lockButtonObj=child.gameObject.GetComponent<Button>() as Button;
+				lockButtonObj=child.gameObject.GetComponent<Button>();
 				BtnStateColorChange(lockButtonObj,false);
 			}
 			if(child.name=="OwnButton") {
-				ownButtonObj=child.gameObject.GetComponent<Button>() as Button;
+				ownButtonObj=child.gameObject.GetComponent<Button>();
 				playerShip.move_set_own=0;
 				// The own-move button always starts at mode 0, and mode 0 shows icon 5, the same
 				// mapping ownButton uses.
@@ -187,18 +187,18 @@ public class GameSceneScript : MonoBehaviour {
 				BtnStateColorChange(ownButtonObj,true);
 			}
 			if(child.name=="OwnCameraButton") {
-				OwnCameraButton=child.gameObject.GetComponent<Button>() as Button;
+				OwnCameraButton=child.gameObject.GetComponent<Button>();
 				BtnStateColorChange(OwnCameraButton,true);
 				foreach(Transform child2 in child) {
 					if(child2.name=="Text") {
-						OwnCameraButtonText=child2.transform.gameObject.GetComponent<Text>() as Text;
+						OwnCameraButtonText=child2.transform.gameObject.GetComponent<Text>();
 						OwnCameraButtonText.text=NameData.CAMERA_ARRAY[0];
 						playerShip.isCameraOn=false;
 					}
 				}
 			}
 			if(child.name=="CButton") {
-				cButtonObj=child.gameObject.GetComponent<Button>() as Button;
+				cButtonObj=child.gameObject.GetComponent<Button>();
 				playerShip.move_set=0;
 				cButtonObj.GetComponent<Image>().sprite=IconSpriteArray[0];
 				// When setting_list[2] is 0 the saved formation is restored and its value picks
@@ -211,7 +211,7 @@ public class GameSceneScript : MonoBehaviour {
 				BtnStateColorChange(cButtonObj,true);
 			}
 			if(child.name=="CButtonB") {
-				cBButtonObj=child.gameObject.GetComponent<Button>() as Button;
+				cBButtonObj=child.gameObject.GetComponent<Button>();
 				playerShip.b_move_set=0;
 				cBButtonObj.GetComponent<Image>().sprite=IconSpriteArray[0];
 				if(DOS.setting_list[2]==0) {
@@ -221,7 +221,7 @@ public class GameSceneScript : MonoBehaviour {
 				BtnStateColorChange(cBButtonObj,true);
 			}
 			if(child.name=="CButton3") {
-				CButton3=child.gameObject.GetComponent<Button>() as Button;
+				CButton3=child.gameObject.GetComponent<Button>();
 				playerShip.move_set_3=0;
 				CButton3.GetComponent<Image>().sprite=IconSpriteArray[0];
 				if(DOS.setting_list[2]==0) {
@@ -231,7 +231,7 @@ public class GameSceneScript : MonoBehaviour {
 				BtnStateColorChange(CButton3,true);
 			}
 			if(child.name=="CCButton") {
-				ccButtonObj=child.gameObject.GetComponent<Button>() as Button;
+				ccButtonObj=child.gameObject.GetComponent<Button>();
 				playerShip.c_move_set=0;
 				ccButtonObj.GetComponent<Image>().sprite=IconSpriteArray[0];
 				if(DOS.setting_list[2]==0) {
@@ -241,87 +241,87 @@ public class GameSceneScript : MonoBehaviour {
 				BtnStateColorChange(ccButtonObj,true);
 			}
 			if(child.name=="OwnButtonT") {
-				ownButtonText=child.transform.gameObject.GetComponent<Text>() as Text;
+				ownButtonText=child.transform.gameObject.GetComponent<Text>();
 				ownButtonText.text=NameData.GAMESCENE_TITLE[6];
 			}
 			if(child.name=="OwnCameraButtonT") {
-				OwnCameraButtonT=child.transform.gameObject.GetComponent<Text>() as Text;
+				OwnCameraButtonT=child.transform.gameObject.GetComponent<Text>();
 				OwnCameraButtonT.text=NameData.CAMERA_AUTO;
 			}
 			if(child.name=="CButtonT") {
-				cButtonText=child.transform.gameObject.GetComponent<Text>() as Text;
+				cButtonText=child.transform.gameObject.GetComponent<Text>();
 				cButtonText.text=NameData.GROUP[0];
 			}
 			if(child.name=="CButtonBT") {
-				cBButtonText=child.transform.gameObject.GetComponent<Text>() as Text;
+				cBButtonText=child.transform.gameObject.GetComponent<Text>();
 				cBButtonText.text=NameData.GROUP[1];
 			}
 			if(child.name=="CButton3T") {
-				CButton3T=child.transform.gameObject.GetComponent<Text>() as Text;
+				CButton3T=child.transform.gameObject.GetComponent<Text>();
 				CButton3T.text=NameData.GROUP[2];
 			}
 			if(child.name=="CCButtonT") {
-				ccButtonText=child.transform.gameObject.GetComponent<Text>() as Text;
+				ccButtonText=child.transform.gameObject.GetComponent<Text>();
 				// Reuses GAMESCENE_TITLE[3], the same title given to the support-ship button.
 				ccButtonText.text=NameData.GAMESCENE_TITLE[3];
 			}
 			if(child.name=="CButtonC") {
-				cButtonC=child.gameObject.GetComponent<Image>() as Image;
+				cButtonC=child.gameObject.GetComponent<Image>();
 			}		
 			if(child.name=="CButtonBC") {
-				cBButtonC=child.gameObject.GetComponent<Image>() as Image;
+				cBButtonC=child.gameObject.GetComponent<Image>();
 			}	
 			if(child.name=="CCButtonC") {
-				ccButtonC=child.gameObject.GetComponent<Image>() as Image;
+				ccButtonC=child.gameObject.GetComponent<Image>();
 			}	
 			if(child.name=="CButton3C") {
-				CButton3C=child.gameObject.GetComponent<Image>() as Image;
+				CButton3C=child.gameObject.GetComponent<Image>();
 			}
 			if(child.name=="SpaceToEarth") {
-				runButtonObj=child.gameObject.GetComponent<Button>() as Button;
+				runButtonObj=child.gameObject.GetComponent<Button>();
 				BtnStateColorChange(runButtonObj,false);
 			}
 			
 			if(child.name=="MTimerBar") {
-				mainBar=child.gameObject.GetComponent<Bar>() as Bar;
+				mainBar=child.gameObject.GetComponent<Bar>();
 				mainBar.time_use=false;
 				// Cooldown bars start full (1 of 1) until Update begins copying live timers.
 				mainBar.point=1;
 				mainBar.max_point=1;
 			}
 			if(child.name=="STimerBar") {
-				subBar=child.gameObject.GetComponent<Bar>() as Bar;
+				subBar=child.gameObject.GetComponent<Bar>();
 				subBar.time_use=false;
 				subBar.point=1;
 				subBar.max_point=1;
 			}
 			if(child.name=="BTimerBar") {
-				barrageBar=child.gameObject.GetComponent<Bar>() as Bar;
+				barrageBar=child.gameObject.GetComponent<Bar>();
 				barrageBar.time_use=false;
 				barrageBar.point=1;
 				barrageBar.max_point=1;
 			}
 			if(child.name=="HTimerBar") {
-				shipBar=child.gameObject.GetComponent<Bar>() as Bar;
+				shipBar=child.gameObject.GetComponent<Bar>();
 				shipBar.time_use=false;
 				shipBar.point=1;
 				shipBar.max_point=1;
 			}
 			if(child.name=="RTimerBar") {
-				runBar=child.gameObject.GetComponent<Bar>() as Bar;
+				runBar=child.gameObject.GetComponent<Bar>();
 				runBar.time_use=false;
 				runBar.point=1;
 				runBar.max_point=1;
 			}
 			
 			if(child.name=="HeadBarrierBar") {
-				barrierBar=child.gameObject.GetComponent<Bar>() as Bar;
+				barrierBar=child.gameObject.GetComponent<Bar>();
 				barrierBar.time_use =false;
 				barrierBar.point=playerShip.barrier;
 				barrierBar.max_point=playerShip.max_barrier;
 			}
 			if(child.name=="HeadArmorBar") {
-				armorBar=child.gameObject.GetComponent<Bar>() as Bar;
+				armorBar=child.gameObject.GetComponent<Bar>();
 				armorBar.time_use =false;
 				armorBar.point=playerShip.armor;
 				// The armor maximum includes the bonus max_armor_plus; Update applies the same sum

@@ -47,7 +47,6 @@ public class ItemBoxScript : MonoBehaviour {
 		if (playerShip != null) {
 			
 			if(playerShip.stage_clear == true){
-				float speed2 = 32.5f;
 				// After stage clear the speed grows 0.2 each frame with no cap; at 60 frames a
 				// second it rises by 12 per second.
 				speed = speed + 0.2f;

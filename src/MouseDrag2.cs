@@ -33,7 +33,7 @@ public class MouseDrag2 : MonoBehaviour {
 	void Update () {
 		// Zoom factor for the vertical limits: orthographicSize 3 gives 6/3 = 2, which doubles
 		// topPosition and bottomPosition.
-		main_camera_range = (int)max_camera_size/main_camera.orthographicSize;
+		main_camera_range = max_camera_size/main_camera.orthographicSize;
 
 		// カメラの現在地で可動域を変動させる
 		float main_camera_topPosition = topPosition*main_camera_range;

@@ -591,9 +591,8 @@ public class StageCotrolScript : MonoBehaviour {
 				stageClearText.enabled = true;
 
 
-				int area_num = int.Parse(stage_data[1]);
-				int area_number = area_num;
-				area_data = StageData.area_data [area_num];
+				int area_number = int.Parse(stage_data[1]);
+				area_data = StageData.area_data [area_number];
 				int local_flag = int.Parse (area_data [15]);
 
 				// アクセスしたエリアの番号が最大エリア数より上だったとき
