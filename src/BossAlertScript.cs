@@ -19,7 +19,7 @@ public class BossAlertScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Mode 0 gives eight red toggles 0.6 s apart, mode 1 three blue toggles 2 s apart; any other
+	/// Mode 0 gives seven red toggles 0.6 s apart, mode 1 two blue toggles 2 s apart; any other
 	/// mode keeps the previous colour and counts.
 	/// </summary>
 	public void BossAppear(string disptext, int mode) {

@@ -10,15 +10,15 @@ public class ExplosionEffect : MonoBehaviour {
 	/// values.
 	/// </summary>
 	public void SetEffect(int weapon_no, int mode){
-		Vector3 set_position = this.transform.localScale;
+		Vector3 scale = this.transform.localScale;
 		//爆発エフェクトの向きを調整
         if(mode == WeaponData.EnemyShotMode){
 			// A negative x scale mirrors the explosion so enemy hits face the other way.
-			set_position.x = -1.0f;
+			scale.x = -1.0f;
 		}else{
-			set_position.x = 1.0f;
+			scale.x = 1.0f;
 		}
-		this.transform.localScale = set_position;
+		this.transform.localScale = scale;
 	}
 
 	void OnAnimationFinish(){
